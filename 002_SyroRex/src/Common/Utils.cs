@@ -11,6 +11,11 @@ namespace SyroRex.Common
     public class Utils
     {
         public static string db;
+        /// <summary>
+        /// 供应发布的本地表，及接在数据库路径后的连接参数
+        /// </summary>
+        public static string dbtableName = "tb_gy_title";
+        public static string connstr = ";pooling=false";
         public static SyroRex.huaerimg.Service ws;
         public static SyroRex.newsoft.WebService w;
 

@@ -7,11 +7,9 @@ using System.Drawing;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using SyroRex.DB;
 using SyroRex.Common;
 using SyroRex.newsoft;
 using System.Net.Sockets;
-using SyroRex.Dialogs;
 
 
 namespace SyroRex.Release

@@ -205,7 +205,7 @@ namespace SyroRex.Release
                 {
                     // The batch dialog gets the category id as a string and runs modally, so this
                     // form waits until it closes.
-                    BatchFormVideo f = new BatchFormVideo();
+                    Sylavel.Cloud.Release.BatchForm f = new Sylavel.Cloud.Release.BatchForm();
                     f.vCateId = CBox_Cate.SelectedValue.ToString();
                     f.ShowDialog();
                 }

@@ -131,182 +131,146 @@ namespace SyroRex.newsoft {
         }
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event HelloWorldCompletedEventHandler HelloWorldCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event EditZLCompletedEventHandler EditZLCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event getTotalCountCompletedEventHandler getTotalCountCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event GetListPageCompletedEventHandler GetListPageCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event GetContextCountCompletedEventHandler GetContextCountCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event GetLoginCompletedEventHandler GetLoginCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event AddTypeCompletedEventHandler AddTypeCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event updateClassCompletedEventHandler updateClassCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event UpdateLogoCompletedEventHandler UpdateLogoCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event UpdateHFLogo1CompletedEventHandler UpdateHFLogo1Completed;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event UpdateHFLogo2CompletedEventHandler UpdateHFLogo2Completed;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event UpdateHFLogo3CompletedEventHandler UpdateHFLogo3Completed;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event UpdateWXCompletedEventHandler UpdateWXCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event GetModelClassCompletedEventHandler GetModelClassCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event GetModelKidCompletedEventHandler GetModelKidCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event updateClassByIsImageCompletedEventHandler updateClassByIsImageCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event updateParamCompletedEventHandler updateParamCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event delParamCompletedEventHandler delParamCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event updateClassByIsVideoCompletedEventHandler updateClassByIsVideoCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event GetTypeCompletedEventHandler GetTypeCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event GetTypeTopCompletedEventHandler GetTypeTopCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event GetClassCompletedEventHandler GetClassCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event UserDetailCompletedEventHandler UserDetailCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event GetContextCompletedEventHandler GetContextCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event GetUsersAreaCompletedEventHandler GetUsersAreaCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event GetContextByIdCompletedEventHandler GetContextByIdCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event AddContextCompletedEventHandler AddContextCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event UpdateContextCompletedEventHandler UpdateContextCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event UploadCodeCompletedEventHandler UploadCodeCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event GetOrderByOrderNoCompletedEventHandler GetOrderByOrderNoCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event RechargeCompletedEventHandler RechargeCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event VipOpenCompletedEventHandler VipOpenCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event VipUpgradeCompletedEventHandler VipUpgradeCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event WeiXinPayCompletedEventHandler WeiXinPayCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event RechargeLogCompletedEventHandler RechargeLogCompleted;
         
         /// <remarks/>
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.7.3062.0")]
         public event AddTitleCompletedEventHandler AddTitleCompleted;
         

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace SyroRex.Release
+{
+    public class AddXWForm : Form
+    {
+        public GetMainStatusDelegate vMainStatus;
+    }
+}

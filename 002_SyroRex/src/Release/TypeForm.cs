@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace SyroRex.Release
+{
+    public class TypeForm : Form
+    {
+    }
+}

@@ -1,0 +1,148 @@
+// Stand-in server for this project's tests and tries. It is not the real update host, the cloud
+// promotion WebService or the image service: it serves the files under stubs/www (the update
+// feeds and what they list) and answers the WebService's SOAP 1.1 operations from its own store,
+// a DataSet read from stubs/data/store.xml at start (changes live in memory until it stops).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Net;
+using System.Text;
+using System.Xml;
+
+namespace Stubs
+{
+    public static partial class StubServer
+    {
+        /// <summary>The one place the port is set; the config files beside the programs name it.</summary>
+        public const int Port = 8085;
+        const string Ns = "http://tempuri.org/";
+        static string www;
+        static readonly DataSet store = new DataSet("store");
+        static readonly object gate = new object();
+
+        static void Main(string[] args)
+        {
+            string root = args.Length > 0 ? args[0] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..");
+            www = Path.GetFullPath(Path.Combine(root, "www"));
+            store.ReadXml(Path.Combine(root, "data", "store.xml"));
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");
+            listener.Start();
+            Console.WriteLine("stub server on http://127.0.0.1:" + Port + "/ serving " + www);
+            while (true)
+            {
+                HttpListenerContext ctx = listener.GetContext();
+                System.Threading.ThreadPool.QueueUserWorkItem(_ => Serve(ctx));
+            }
+        }
+
+        static void Serve(HttpListenerContext ctx)
+        {
+            try
+            {
+                byte[] body;
+                string type = "text/xml; charset=utf-8";
+                if (ctx.Request.HttpMethod == "POST" && ctx.Request.Headers["SOAPAction"] != null)
+                {
+                    XmlDocument doc = new XmlDocument();
+                    doc.XmlResolver = null;
+                    doc.Load(ctx.Request.InputStream);
+                    body = Encoding.UTF8.GetBytes(Soap(doc));
+                }
+                else
+                {
+                    string file = LocalPath(ctx.Request.Url.AbsolutePath);
+                    if (file == null || !File.Exists(file))
+                    {
+                        ctx.Response.StatusCode = 404;
+                        ctx.Response.Close();
+                        return;
+                    }
+                    body = File.ReadAllBytes(file);
+                    type = "application/octet-stream";
+                }
+                ctx.Response.ContentType = type;
+                ctx.Response.ContentLength64 = body.Length;
+                ctx.Response.OutputStream.Write(body, 0, body.Length);
+                ctx.Response.Close();
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex);
+                ctx.Response.StatusCode = 500;
+                ctx.Response.Close();
+            }
+        }
+
+        /// <summary>Maps a URL path into stubs/www; a path that leaves it maps to nothing.</summary>
+        static string LocalPath(string urlPath)
+        {
+            string file = Path.GetFullPath(Path.Combine(www, Uri.UnescapeDataString(urlPath).TrimStart('/')));
+            return file.StartsWith(www + Path.DirectorySeparatorChar) ? file : null;
+        }
+
+        /// <summary>Answers one SOAP 1.1 request: the Body's element names the operation, its children the arguments.</summary>
+        static string Soap(XmlDocument request)
+        {
+            XmlElement call = null;
+            foreach (XmlNode n in request.GetElementsByTagName("Body", "http://schemas.xmlsoap.org/soap/envelope/")[0].ChildNodes)
+                if (n is XmlElement) { call = (XmlElement)n; break; }
+            Dictionary<string, XmlElement> args = new Dictionary<string, XmlElement>();
+            foreach (XmlNode n in call.ChildNodes)
+                if (n is XmlElement) args[n.LocalName] = (XmlElement)n;
+            object result;
+            lock (gate)
+                result = Operation(call.LocalName, args);
+
+            StringBuilder sb = new StringBuilder();
+            using (XmlWriter w = XmlWriter.Create(sb, new XmlWriterSettings { Encoding = Encoding.UTF8 }))
+            {
+                w.WriteStartElement("soap", "Envelope", "http://schemas.xmlsoap.org/soap/envelope/");
+                w.WriteStartElement("soap", "Body", "http://schemas.xmlsoap.org/soap/envelope/");
+                w.WriteStartElement(call.LocalName + "Response", Ns);
+                if (result != null)
+                {
+                    w.WriteStartElement(call.LocalName + "Result", Ns);
+                    DataRow row = result as DataRow;
+                    if (row == null)
+                        w.WriteString(Convert.ToString(result));
+                    else
+                        foreach (DataColumn c in row.Table.Columns)
+                            if (c.ColumnName != "password" && !row.IsNull(c))
+                                w.WriteElementString(c.ColumnName, Ns, Convert.ToString(row[c]));
+                    w.WriteEndElement();
+                }
+                w.WriteEndDocument();
+            }
+            return sb.ToString();
+        }
+
+        static string Arg(Dictionary<string, XmlElement> args, string name)
+        {
+            XmlElement e;
+            return args.TryGetValue(name, out e) ? e.InnerText : null;
+        }
+
+        /// <summary>The first row of a store table whose column holds the value, or null.</summary>
+        static DataRow Find(string table, string column, string value)
+        {
+            if (!store.Tables.Contains(table)) return null;
+            foreach (DataRow r in store.Tables[table].Rows)
+                if (Convert.ToString(r[column]) == value) return r;
+            return null;
+        }
+
+        static object Operation(string name, Dictionary<string, XmlElement> args)
+        {
+            switch (name)
+            {
+                case "GetLogin":
+                    DataRow member = Find("member", "username", Arg(args, "name"));
+                    return member != null && Convert.ToString(member["password"]) == Arg(args, "pwds") ? member : null;
+                default:
+                    throw new NotSupportedException("operation " + name);
+            }
+        }
+    }
+}
