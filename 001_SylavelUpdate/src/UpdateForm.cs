@@ -200,9 +200,9 @@ namespace Sylavel.Update
             SaveLocalXml();
             System.Threading.Thread.Sleep(500);
             SetUpdateLab("正在重启程序", UpdateState.startmain);
-            OpreateMainForm(false);
-            System.Threading.Thread.Sleep(500);
             SetUpdateLab("更新完成", UpdateState.success);
+            System.Threading.Thread.Sleep(500);
+            OpreateMainForm(false);
         }
 
         private void SaveLocalXml()
