@@ -34,7 +34,8 @@ namespace Sylavel.Update
         {
             InitializeComponent();
             Thread t = new Thread(UpdateToNewest);
-            t.Start();
+            // The worker sets the window's controls, so it starts once the window exists.
+            this.Load += delegate { t.Start(); };
         }
 
 

@@ -1,0 +1,12 @@
+#!/usr/bin/env bash
+# Starts one program from bin/ with the stand-in server it needs: ./start.sh SyroRex  or  ./start.sh update
+# Under Xvfb when there is no display.
+set -euo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build stubs/StubServer/StubServer.csproj -nologo -v q >/dev/null
+dotnet build 002_SyroRex/SyroRex.csproj -nologo -v q >/dev/null
+dotnet build 001_SylavelUpdate/SylavelUpdate.csproj -nologo -v q >/dev/null
+. ./stubs/up.sh
+cd bin
+if [ -n "${DISPLAY:-}" ]; then exec mono "${1:-SyroRex}.exe"; else exec xvfb-run -a -s "-screen 0 1280x1024x24" mono "${1:-SyroRex}.exe"; fi

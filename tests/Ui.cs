@@ -1,0 +1,135 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>
+    /// Drives the programs' own windows on a UI thread of the test, as a person would: a timer on
+    /// that thread answers each message box and then runs the test's steps in turn.
+    /// </summary>
+    static class Ui
+    {
+        public static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
+
+        /// <summary>
+        /// Runs start on a new UI thread. Every 100 ms a message box that is open is recorded
+        /// ("caption|text") and answered with answer(text) (OK when null); else the current step
+        /// runs, and once it returns true the next one does. After the last step every open form
+        /// is closed. Returns the message boxes seen; rethrows what the thread threw.
+        /// </summary>
+        public static List<string> Run(Action start, Func<string, DialogResult> answer, params Func<bool>[] steps)
+        {
+            List<string> seen = new List<string>();
+            Exception error = null;
+            int next = 0;
+            Thread ui = new Thread(() =>
+            {
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    try
+                    {
+                        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+                        if (box != null)
+                        {
+                            string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                            seen.Add(box.Text + "|" + text);
+                            box.DialogResult = answer == null ? DialogResult.OK : answer(text);
+                        }
+                        else if (next < steps.Length)
+                        {
+                            if (steps[next]()) next++;
+                        }
+                        else
+                        {
+                            CloseAll();
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        error = error ?? ex;
+                        next = steps.Length;
+                        CloseAll();
+                    }
+                };
+                timer.Start();
+                try
+                {
+                    start();
+                    // A window may close itself: the step then waiting is checked once more.
+                    if (error == null && next < steps.Length && steps[next]()) next++;
+                }
+                catch (Exception ex) { error = error ?? ex; }
+                timer.Stop();
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            if (!ui.Join(60000))
+            {
+                ui.Abort();
+                throw new TimeoutException("UI did not finish; step " + next + " of " + steps.Length + "; seen: " + string.Join(" / ", seen));
+            }
+            if (error != null) throw new Exception("UI failed at step " + next + "; seen: " + string.Join(" / ", seen), error);
+            Assert(next >= steps.Length, "the window closed before step " + next + " of " + steps.Length + "; seen: " + string.Join(" / ", seen));
+            return seen;
+        }
+
+        static void CloseAll()
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
+                f.Close();
+        }
+
+        static void Assert(bool ok, string message)
+        {
+            if (!ok) throw new Exception(message);
+        }
+
+        public static T Open<T>() where T : Form
+        {
+            return Application.OpenForms.OfType<T>().FirstOrDefault();
+        }
+
+        public static T Get<T>(Control root, string name) where T : Control
+        {
+            return (T)root.Controls.Find(name, true).Single();
+        }
+
+        public static object Field(object owner, string name)
+        {
+            Type t = owner as Type ?? owner.GetType();
+            return t.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(owner is Type ? null : owner);
+        }
+
+        public static void SetField(object owner, string name, object value)
+        {
+            Type t = owner as Type ?? owner.GetType();
+            t.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).SetValue(owner is Type ? null : owner, value);
+        }
+
+        /// <summary>Ids of the processes whose command line names the program; kills them when asked.</summary>
+        public static List<int> Processes(string program, bool kill)
+        {
+            List<int> ids = new List<int>();
+            foreach (string dir in Directory.GetDirectories("/proc"))
+            {
+                int id;
+                if (!int.TryParse(Path.GetFileName(dir), out id) || id == Process.GetCurrentProcess().Id) continue;
+                string cmd;
+                try { cmd = File.ReadAllText(Path.Combine(dir, "cmdline")); } catch (IOException) { continue; } catch (UnauthorizedAccessException) { continue; }
+                if (!cmd.Split('\0').Any(a => a.EndsWith(program))) continue;
+                ids.Add(id);
+                if (kill) try { Process.GetProcessById(id).Kill(); } catch (Exception) { }
+            }
+            return ids;
+        }
+    }
+}
