@@ -60,6 +60,8 @@ namespace Tests
                         CloseAll();
                     }
                 };
+                ThreadExceptionEventHandler thrown = (s, e) => { error = error ?? e.Exception; next = steps.Length; CloseAll(); };
+                Application.ThreadException += thrown;
                 timer.Start();
                 try
                 {
@@ -69,6 +71,7 @@ namespace Tests
                 }
                 catch (Exception ex) { error = error ?? ex; }
                 timer.Stop();
+                Application.ThreadException -= thrown;
             });
             ui.SetApartmentState(ApartmentState.STA);
             ui.Start();
@@ -95,7 +98,21 @@ namespace Tests
 
         public static T Open<T>() where T : Form
         {
-            return Application.OpenForms.OfType<T>().FirstOrDefault();
+            return Application.OpenForms.OfType<T>().FirstOrDefault(f => !f.IsDisposed);
+        }
+
+        /// <summary>
+        /// Clicks after the current step returns: what the click opens modally (a message box)
+        /// then runs in the window's own loop, where the timer still answers it.
+        /// </summary>
+        public static void Click(Button button)
+        {
+            button.BeginInvoke(new MethodInvoker(button.PerformClick));
+        }
+
+        public static void Click(ToolStripItem item)
+        {
+            item.Owner.BeginInvoke(new MethodInvoker(item.PerformClick));
         }
 
         public static T Get<T>(Control root, string name) where T : Control

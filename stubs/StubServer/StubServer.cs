@@ -48,7 +48,7 @@ namespace Stubs
                     XmlDocument doc = new XmlDocument();
                     doc.XmlResolver = null;
                     doc.Load(ctx.Request.InputStream);
-                    body = Encoding.UTF8.GetBytes(Soap(doc));
+                    body = Soap(doc);
                 }
                 else
                 {
@@ -83,7 +83,7 @@ namespace Stubs
         }
 
         /// <summary>Answers one SOAP 1.1 request: the Body's element names the operation, its children the arguments.</summary>
-        static string Soap(XmlDocument request)
+        static byte[] Soap(XmlDocument request)
         {
             XmlElement call = null;
             foreach (XmlNode n in request.GetElementsByTagName("Body", "http://schemas.xmlsoap.org/soap/envelope/")[0].ChildNodes)
@@ -95,8 +95,8 @@ namespace Stubs
             lock (gate)
                 result = Operation(call.LocalName, args);
 
-            StringBuilder sb = new StringBuilder();
-            using (XmlWriter w = XmlWriter.Create(sb, new XmlWriterSettings { Encoding = Encoding.UTF8 }))
+            MemoryStream ms = new MemoryStream();
+            using (XmlWriter w = XmlWriter.Create(ms, new XmlWriterSettings { Encoding = new UTF8Encoding(false) }))
             {
                 w.WriteStartElement("soap", "Envelope", "http://schemas.xmlsoap.org/soap/envelope/");
                 w.WriteStartElement("soap", "Body", "http://schemas.xmlsoap.org/soap/envelope/");
@@ -115,7 +115,7 @@ namespace Stubs
                 }
                 w.WriteEndDocument();
             }
-            return sb.ToString();
+            return ms.ToArray();
         }
 
         static string Arg(Dictionary<string, XmlElement> args, string name)
