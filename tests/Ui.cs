@@ -71,6 +71,8 @@ namespace Tests
                 }
                 catch (Exception ex) { error = error ?? ex; }
                 timer.Stop();
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    f.Dispose();
                 Application.ThreadException -= thrown;
             });
             ui.SetApartmentState(ApartmentState.STA);
@@ -98,7 +100,7 @@ namespace Tests
 
         public static T Open<T>() where T : Form
         {
-            return Application.OpenForms.OfType<T>().FirstOrDefault(f => !f.IsDisposed);
+            return Application.OpenForms.OfType<T>().LastOrDefault(f => !f.IsDisposed && f.Visible);
         }
 
         /// <summary>
@@ -108,6 +110,29 @@ namespace Tests
         public static void Click(Button button)
         {
             button.BeginInvoke(new MethodInvoker(button.PerformClick));
+        }
+
+        /// <summary>A step that picks the files in the open file dialog and accepts it.</summary>
+        public static Func<bool> PickFiles(params string[] paths)
+        {
+            return () =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
+                if (dialog == null) return false;
+                ComboBox name = Descendants(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox));
+                name.Text = string.Join(" ", paths.Select(p => "\"" + p + "\""));
+                Click((Button)dialog.AcceptButton);
+                return true;
+            };
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Descendants(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                yield return c;
+                foreach (Control d in Descendants(c)) yield return d;
+            }
         }
 
         public static void Click(ToolStripItem item)

@@ -124,22 +124,115 @@ namespace Stubs
             return args.TryGetValue(name, out e) ? e.InnerText : null;
         }
 
-        /// <summary>The first row of a store table whose column holds the value, or null.</summary>
-        static DataRow Find(string table, string column, string value)
+        static int Int(Dictionary<string, XmlElement> args, string name)
         {
-            if (!store.Tables.Contains(table)) return null;
-            foreach (DataRow r in store.Tables[table].Rows)
-                if (Convert.ToString(r[column]) == value) return r;
+            return int.Parse(Arg(args, name));
+        }
+
+        /// <summary>A store table, made on first use, with at least the given columns.</summary>
+        static DataTable Table(string name, params string[] columns)
+        {
+            DataTable t = store.Tables.Contains(name) ? store.Tables[name] : store.Tables.Add(name);
+            foreach (string c in columns)
+                if (!t.Columns.Contains(c)) t.Columns.Add(c);
+            return t;
+        }
+
+        /// <summary>The first row of a store table whose column holds the value, or null.</summary>
+        static DataRow Find(string table, string column, object value)
+        {
+            foreach (DataRow r in Table(table, column).Rows)
+                if (Convert.ToString(r[column]) == Convert.ToString(value)) return r;
             return null;
+        }
+
+        /// <summary>The rows of a table whose columns hold the given values, pairwise.</summary>
+        static List<DataRow> Where(string table, params object[] pairs)
+        {
+            List<DataRow> rows = new List<DataRow>();
+            for (int i = 0; i < pairs.Length; i += 2) Table(table, (string)pairs[i]);
+            foreach (DataRow r in Table(table).Rows)
+            {
+                bool all = true;
+                for (int i = 0; i < pairs.Length; i += 2)
+                    all &= Convert.ToString(r[(string)pairs[i]]) == Convert.ToString(pairs[i + 1]);
+                if (all) rows.Add(r);
+            }
+            return rows;
+        }
+
+        /// <summary>Adds a row with the next id, its values from the model element's children.</summary>
+        static int Insert(string table, XmlElement model, params object[] pairs)
+        {
+            DataTable t = Table(table, "id");
+            DataRow row = t.NewRow();
+            int id = 1;
+            foreach (DataRow r in t.Rows) id = Math.Max(id, int.Parse(Convert.ToString(r["id"])) + 1);
+            if (model != null)
+                foreach (XmlNode n in model.ChildNodes)
+                    if (n is XmlElement) { Table(table, n.LocalName); row[n.LocalName] = n.InnerText; }
+            for (int i = 0; i < pairs.Length; i += 2)
+            {
+                Table(table, (string)pairs[i]);
+                row[(string)pairs[i]] = pairs[i + 1];
+            }
+            row["id"] = id;
+            t.Rows.Add(row);
+            return id;
+        }
+
+        /// <summary>Sets a column of the row with the id; 1 when there is one, else 0.</summary>
+        static int Update(string table, object id, string column, object value)
+        {
+            DataRow row = Find(table, "id", id);
+            if (row == null) return 0;
+            Table(table, column);
+            row[column] = value;
+            return 1;
+        }
+
+        /// <summary>
+        /// A DataTable's XML with its inline schema, as the service answers lists: columns named
+        /// "name" or "name:store column", filled from the rows.
+        /// </summary>
+        static string TableXml(IEnumerable<DataRow> rows, params string[] columns)
+        {
+            DataTable t = new DataTable("ds");
+            foreach (string c in columns) t.Columns.Add(c.Split(':')[0]);
+            foreach (DataRow r in rows)
+            {
+                DataRow n = t.NewRow();
+                foreach (string c in columns)
+                {
+                    string from = c.Contains(":") ? c.Split(':')[1] : c;
+                    if (r.Table.Columns.Contains(from)) n[c.Split(':')[0]] = r[from];
+                }
+                t.Rows.Add(n);
+            }
+            StringWriter sw = new StringWriter();
+            t.WriteXml(sw, XmlWriteMode.WriteSchema);
+            return sw.ToString();
         }
 
         static object Operation(string name, Dictionary<string, XmlElement> args)
         {
+            XmlElement model;
+            args.TryGetValue("model", out model);
             switch (name)
             {
                 case "GetLogin":
                     DataRow member = Find("member", "username", Arg(args, "name"));
                     return member != null && Convert.ToString(member["password"]) == Arg(args, "pwds") ? member : null;
+                case "GetClass":
+                    return TableXml(Where("article_class", "uid", Arg(args, "uid")), "id", "tag:title");
+                case "GetContext":
+                    return TableXml(Where("article_content", "uid", Arg(args, "uid"), "cid", Arg(args, "cid")), "context_id:id", "content");
+                case "GetContextById":
+                    return Find("article_content", "id", Arg(args, "id"));
+                case "AddContext":
+                    return Insert("article_content", model);
+                case "UpdateContext":
+                    return Update("article_content", Arg(args, "id"), "content", Arg(args, "cname"));
                 default:
                     throw new NotSupportedException("operation " + name);
             }

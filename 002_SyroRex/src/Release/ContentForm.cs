@@ -95,7 +95,11 @@ namespace SyroRex.Release
             }
             else
             {
+                // Rebinding the list selects its first item again, which raises this event anew
+                // on some platforms; the reload itself is not handled a second time.
+                CBox_Cate.SelectedIndexChanged -= CBox_Cate_SelectedIndexChanged;
                 Utils.LoadCate2(CBox_Cate);
+                CBox_Cate.SelectedIndexChanged += CBox_Cate_SelectedIndexChanged;
                 Bind(CBox_Cate.SelectedValue.ToString());
             }
         }
