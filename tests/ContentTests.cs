@@ -99,9 +99,10 @@ namespace Tests
         [Fact]
         public void ADoubleClickedArticleOpensWithItsTextAndSavingChangesIt()
         {
-            string opened = null, changed = "改过的文章。" + new string('改', 300);
+            string listed = null, opened = null, changed = "改过的文章" + Guid.NewGuid() + new string('改', 300);
             var seen = WithContent("demo", () =>
             {
+                listed = Column(2)[1];
                 List.Items[1].Selected = true;
                 content.BeginInvoke(new MethodInvoker(() => typeof(ContentForm).GetMethod("listViewContent_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(content, new object[] { List, new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0) })));
@@ -114,7 +115,7 @@ namespace Tests
                 Ui.Click(Ui.Get<Button>(editor, "Btn_Release"));
                 return true;
             }), () => Ui.Open<EditorForm>() == null, Click("Btnupdate"), () => Column(2)[1] == changed);
-            Assert.StartsWith("演示新闻文章二。", opened);
+            Assert.Equal(listed, opened);
             Assert.Contains("提示|修改成功！", seen);
         }
 
