@@ -39,6 +39,24 @@ namespace Tests
                 text => text.Contains("点击确定快速获取") ? DialogResult.Cancel : DialogResult.OK, steps);
         }
 
+        /// <summary>
+        /// Signs the member in (password: name + "123"), clicks MainForm's menu item, waits for
+        /// the window T it opens and runs the steps; message boxes get answer's reply, or OK.
+        /// </summary>
+        public static System.Collections.Generic.List<string> Open<T>(string member, string menuItem, Func<string, DialogResult> answer, params Func<bool>[] steps) where T : Form
+        {
+            Func<bool>[] open =
+            {
+                SignIn(member, member + "123"),
+                () => Ui.Open<MainForm>() != null,
+                () => { Ui.Click((ToolStripItem)Ui.Field(Ui.Open<MainForm>(), menuItem)); return true; },
+                () => Ui.Open<T>() != null,
+            };
+            return Ui.Run(() => typeof(LoginForm).Assembly.EntryPoint.Invoke(null, null),
+                text => text.Contains("点击确定快速获取") ? DialogResult.Cancel : answer == null ? DialogResult.OK : answer(text),
+                open.Concat(steps).ToArray());
+        }
+
         /// <summary>A step that signs in on the open login window, optionally ticking "remember".</summary>
         public static Func<bool> SignIn(string name, string password, bool rememberIt = false)
         {

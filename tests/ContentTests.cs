@@ -18,16 +18,8 @@ namespace Tests
         /// <summary>Signs in, opens content management, runs the steps, and answers publish prompts with Yes.</summary>
         static System.Collections.Generic.List<string> WithContent(string member, params Func<bool>[] steps)
         {
-            Func<bool>[] open =
-            {
-                ClientStartTests.SignIn(member, member + "123"),
-                () => Ui.Open<MainForm>() != null,
-                () => { Ui.Click((ToolStripItem)Ui.Field(Ui.Open<MainForm>(), "ToolStripMenuItem1NEWNRGL")); return true; },
-                () => (content = Ui.Open<ContentForm>()) != null && content.Visible,
-            };
-            return Ui.Run(() => typeof(LoginForm).Assembly.EntryPoint.Invoke(null, null),
-                text => text == "确认发布文章？" ? DialogResult.Yes : text.Contains("点击确定快速获取") ? DialogResult.Cancel : DialogResult.OK,
-                open.Concat(steps).ToArray());
+            return ClientStartTests.Open<ContentForm>(member, "ToolStripMenuItem1NEWNRGL", text => text == "确认发布文章？" ? DialogResult.Yes : DialogResult.OK,
+                new Func<bool>[] { () => (content = Ui.Open<ContentForm>()) != null }.Concat(steps).ToArray());
         }
 
         static ListView List { get { return Ui.Get<ListView>(content, "listViewContent"); } }

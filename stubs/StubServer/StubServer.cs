@@ -233,6 +233,20 @@ namespace Stubs
                     return Insert("article_content", model);
                 case "UpdateContext":
                     return Update("article_content", Arg(args, "id"), "content", Arg(args, "cname"));
+                case "AddType":
+                    return Insert("article_class", model);
+                case "updateClass":
+                    return Update("article_class", Arg(args, "id"), "title", Arg(args, "cname"));
+                case "getTotalCount":
+                    return Where(Arg(args, "table"), "uid", Arg(args, "uid")).Count;
+                case "GetListPage":
+                    List<DataRow> all = Where(Arg(args, "table"), "uid", Arg(args, "uid"));
+                    int start = Math.Max(1, Int(args, "startIndex")), end = Math.Min(all.Count, Int(args, "endIndex"));
+                    return TableXml(start > end ? new List<DataRow>() : all.GetRange(start - 1, end - start + 1), "id", "title", "area_name");
+                case "AddTitle":
+                    if (Where("dt_channel_article", "uid", model["uid", Ns].InnerText, "title", model["title", Ns].InnerText).Count > 0)
+                        return -2;
+                    return Insert("dt_channel_article", model);
                 default:
                     throw new NotSupportedException("operation " + name);
             }
