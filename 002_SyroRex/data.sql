@@ -1,5 +1,6 @@
--- Schema of data.db, the client's local store beside SyroRex.exe (Utils.db); the build creates it.
-CREATE TABLE tbl_user (
+-- Schema of data.db, the client's local store beside SyroRex.exe (Utils.db); the build creates it
+-- and adds what it lacks.
+CREATE TABLE IF NOT EXISTS tbl_user (
   u_id INTEGER PRIMARY KEY,
   u_stop_time TEXT,
   u_update_time TEXT,
@@ -11,8 +12,37 @@ CREATE TABLE tbl_user (
   u_reserve4 INT,
   u_reserve5 INT
 );
-CREATE TABLE tbl_commonConfig (
+CREATE TABLE IF NOT EXISTS tbl_commonConfig (
   id INTEGER PRIMARY KEY,
   value TEXT,
   remark TEXT
+);
+-- The posting windows' queues: CpZhForm's tb_title and GyZhForm's Utils.dbtableName.
+CREATE TABLE IF NOT EXISTS tb_title (
+  num INTEGER PRIMARY KEY,
+  id INT,
+  title TEXT,
+  area_name TEXT,
+  state TEXT,
+  kid INT,
+  cid INT,
+  price TEXT,
+  uid INT,
+  deadline_remark TEXT,
+  carriage_fee TEXT,
+  supply_total TEXT
+);
+CREATE TABLE IF NOT EXISTS tb_gy_title (
+  num INTEGER PRIMARY KEY,
+  id INT,
+  title TEXT,
+  area_name TEXT,
+  state TEXT,
+  kid INT,
+  cid INT,
+  price TEXT,
+  uid INT,
+  deadline_remark TEXT,
+  carriage_fee TEXT,
+  supply_total TEXT
 );

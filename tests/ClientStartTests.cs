@@ -40,7 +40,7 @@ namespace Tests
         }
 
         /// <summary>
-        /// Signs the member in (password: name + "123"), clicks MainForm's menu item, waits for
+        /// Signs the member in (password: name + "123"), clicks MainForm's menu item (if any), waits for
         /// the window T it opens and runs the steps; message boxes get answer's reply, or OK.
         /// </summary>
         public static System.Collections.Generic.List<string> Open<T>(string member, string menuItem, Func<string, DialogResult> answer, params Func<bool>[] steps) where T : Form
@@ -49,7 +49,7 @@ namespace Tests
             {
                 SignIn(member, member + "123"),
                 () => Ui.Open<MainForm>() != null,
-                () => { Ui.Click((ToolStripItem)Ui.Field(Ui.Open<MainForm>(), menuItem)); return true; },
+                () => { if (menuItem != null) Ui.Click((ToolStripItem)Ui.Field(Ui.Open<MainForm>(), menuItem)); return true; },
                 () => Ui.Open<T>() != null,
             };
             return Ui.Run(() => typeof(LoginForm).Assembly.EntryPoint.Invoke(null, null),

@@ -30,7 +30,7 @@ namespace Tests
         {
             string name = "Cate " + Guid.NewGuid().ToString("N").Substring(0, 6);
             string[] listed = null, renamed = null;
-            var seen = ClientStartTests.Open<TypeForm>("fresh", "toolStripMenuItemType", null, Type(name, "btnAdd"),
+            var seen = ClientStartTests.Open<TypeForm>("poster", "toolStripMenuItemType", null, Type(name, "btnAdd"),
                 () => (listed = Column(Ui.Open<TypeForm>(), "listViewType", 1)).Contains(name), () =>
                 {
                     ListView list = Ui.Get<ListView>(Ui.Open<TypeForm>(), "listViewType");
@@ -41,7 +41,7 @@ namespace Tests
             Assert.DoesNotContain(name, renamed);
 
             string[] picker = null;
-            ClientStartTests.Open<ContentForm>("fresh", "ToolStripMenuItem1NEWNRGL", null, () =>
+            ClientStartTests.Open<ContentForm>("poster", "ToolStripMenuItem1NEWNRGL", null, () =>
             {
                 ComboBox cate = Ui.Get<ComboBox>(Ui.Open<ContentForm>(), "CBox_Cate");
                 picker = cate.Items.Cast<object>().Select(cate.GetItemText).ToArray();

@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Text;
 using System.Xml;
@@ -233,6 +234,12 @@ namespace Stubs
                     return Insert("article_content", model);
                 case "UpdateContext":
                     return Update("article_content", Arg(args, "id"), "content", Arg(args, "cname"));
+                case "GetType":
+                    return TableXml(Table("dt_usertype", "id", "title").Rows.Cast<DataRow>(), "id", "Name:title");
+                case "GetModelKid":
+                    return Find("article_class", "id", Arg(args, "id"));
+                case "GetContextCount":
+                    return Where("article_content", "uid", Arg(args, "uid"), "cid", Arg(args, "cid")).Count;
                 case "AddType":
                     return Insert("article_class", model);
                 case "updateClass":

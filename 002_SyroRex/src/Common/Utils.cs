@@ -703,7 +703,8 @@ namespace SyroRex.Common
                 System.Data.DataTable dt = new System.Data.DataTable();
                 SQLiteCommand cmd = connection.CreateCommand();
                 // Newest num first. The returned fields come from the last row read, so with no
-                // rows every part is empty and the result is just the separators.
+                // rows every part is empty and the result is just the separators. The rows are
+                // the posting windows' own: id, state, title, area_name and the shared fields.
                 cmd.CommandText = "SELECT * FROM " + table + " WHERE uid=@uid ORDER BY num DESC";
                 cmd.Parameters.Add(new SQLiteParameter("uid", uid));
                 cmd.CommandType = CommandType.Text;
@@ -713,16 +714,16 @@ namespace SyroRex.Common
                     dt.Load(sdr);
                     foreach (DataRow dr in dt.Rows)
                     {
-                        vListView.Items.Add(new ListViewItem(new string[] { dr["num"].ToString(), dr["numshow"].ToString(), dr["contents"].ToString(), dr["images"].ToString() }));
-                        smsms = dr["haocai_price"].ToString();
-                        isTop = dr["lx"].ToString();
+                        vListView.Items.Add(new ListViewItem(new string[] { dr["id"].ToString(), dr["state"].ToString(), dr["title"].ToString(), dr["area_name"].ToString() }));
+                        smsms = dr["price"].ToString();
+                        isTop = dr["kid"].ToString();
                         smsms = dr["cid"].ToString();
-                        vin = dr["haocai_price"].ToString();
-                        isTop = dr["lx"].ToString();
+                        vin = dr["price"].ToString();
+                        isTop = dr["kid"].ToString();
                         smsms = dr["cid"].ToString();
-                        datetimes = dr["update_time"].ToString();
-                        uptime1 = dr["update_start_time"].ToString();
-                        buytime = dr["buy_time"].ToString();
+                        datetimes = dr["deadline_remark"].ToString();
+                        uptime1 = dr["carriage_fee"].ToString();
+                        buytime = dr["supply_total"].ToString();
                     }
 
                 }
@@ -731,8 +732,8 @@ namespace SyroRex.Common
                 connection.Close();
             }
 
-            // The parts are joined with '※' in this order: cid, lx, price, update time, update
-            // start time, buy time.
+            // The parts are joined with '※' in this order: cid, kid, price, deadline remark,
+            // carriage fee, supply total.
             return smsms + "※" + isTop + "※" + vin + "※" + datetimes + "※" + uptime1 + "※" + buytime;
         }
 

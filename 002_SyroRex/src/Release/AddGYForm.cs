@@ -305,10 +305,10 @@ namespace SyroRex.Release
                                         if (!(string.IsNullOrEmpty(arry2[i]) || string.IsNullOrEmpty(arry1[m])) || !(string.IsNullOrEmpty(arry2[i]) || string.IsNullOrEmpty(arry3[n])) || !(string.IsNullOrEmpty(arry2[i]) || string.IsNullOrEmpty(arry4[lengg])))
                                         {
                                             // Each entry is the filled template with the bracketed
-                                            // labels removed, then "$" and the node Name of the
+                                            // labels removed, then "※" and the node Name of the
                                             // region. The posting window receives entries in this
-                                            // "text$area" form.
-                                            list.Add(thc.Replace("{1}", arry2[i]).Replace("{2}", arry1[m]).Replace("{3}", arry3[n]).Replace("{4}", arry4[lengg]).Replace("[标题]", "").Replace("[簧片]", "").Replace("[图片]", "").Replace("[长度]", "").Replace("[地区]", "").Replace("[地市]", "").Replace("[数字]", "") + "$" + areaNames[i]);
+                                            // "text※area" form.
+                                            list.Add(thc.Replace("{1}", arry2[i]).Replace("{2}", arry1[m]).Replace("{3}", arry3[n]).Replace("{4}", arry4[lengg]).Replace("[标题]", "").Replace("[簧片]", "").Replace("[图片]", "").Replace("[长度]", "").Replace("[地区]", "").Replace("[地市]", "").Replace("[数字]", "") + "※" + areaNames[i]);
                                         }
                                         n = n + 1;
                                         m = m + 1;
@@ -354,6 +354,7 @@ namespace SyroRex.Release
                                     //进度框是子窗体
                                     gyzh.MdiParent = System.Windows.Forms.Form.ActiveForm;
                                     gyzh.list = list;
+                                    gyzh.vMainStatus = vMainStatus;
                                     // When the unit is 元, the price is passed as typed. Any other
                                     // unit is appended as "price,unit".
                                     if (cbxDW.SelectedItem.ToString() == "元")

@@ -84,7 +84,7 @@ namespace SyroRex.Release
                                 // index 1 throw, and the catch below then rolls back the whole
                                 // batch.
                                 listViewTitle.Items.Add(new ListViewItem(new string[] { i.ToString(), "", listt[i - 1].Trim().Split('※')[0], listt[i - 1].Trim().Split('※')[1] }));
-                                cmdtext.CommandText = "Insert Into tb_title(tid,title,area_name,state,kid,cid,price,uid,deadline_remark,carriage_fee,supply_total) Values(@tid,@title,@area_name,@state,@kid,@cid,@price,@uid,@deadline_remark,@carriage_fee,@supply_total)";
+                                cmdtext.CommandText = "Insert Into tb_title(id,title,area_name,state,kid,cid,price,uid,deadline_remark,carriage_fee,supply_total) Values(@tid,@title,@area_name,@state,@kid,@cid,@price,@uid,@deadline_remark,@carriage_fee,@supply_total)";
                                 // tid runs from 1 in list order. It later serves as the key for
                                 // deleting the row once it is finished.
                                 cmdtext.Parameters.Add(new SQLiteParameter("@tid", i));
@@ -156,7 +156,7 @@ namespace SyroRex.Release
             {
                 DataTable vDbUser = Utils.GetUserDB(Program.vMember.id);
                 string nowtime = System.DateTime.Now.ToString("yyyy年MM月dd日");
-                string updatetime = vDbUser.Rows[0]["update_time"].ToString();
+                string updatetime = vDbUser.Rows[0]["u_update_time"].ToString();
                 if (string.IsNullOrEmpty(updatetime) || !nowtime.Equals(updatetime))
                 {
                     Utils.UpdateUserUpdateTimeDB(Program.vMember.id, nowtime);
@@ -225,6 +225,8 @@ namespace SyroRex.Release
                             listViewTitle.Items[i - 1].SubItems[1].Text = "";
                         }
                     }
+                    // MainForm reloads the credits when the last row is reached.
+                    if (vMainStatus != null) Invoke(vMainStatus, listViewTitle.Items[i - 1].SubItems[2].Text, listViewTitle.Items.Count, i);
                 }
             }
             catch (Exception ex)

@@ -72,7 +72,7 @@ namespace SyroRex.Release
                     List<string> fbright = new List<string>();//写入到分区有权限的数据
                     fbright = list;
 
-                    using (SQLiteConnection conn = new SQLiteConnection("" + Utils.db + Utils.connstr))
+                    using (SQLiteConnection conn = new SQLiteConnection("data source=" + Utils.db + Utils.connstr))
                     {
                         conn.Open();
                         SQLiteCommand cmd = conn.CreateCommand();
@@ -108,7 +108,7 @@ namespace SyroRex.Release
                                 // and the part after it the area shown in column 3.
                                 listViewTitle.Items.Add(new ListViewItem((new string[] { i.ToString(), "未发布", fbright[i - 1].Trim().Split('※')[0], fbright[i - 1].Trim().Split('※')[1] })));
 
-                                cmd.CommandText = @"INSERT INTO " + Utils.dbtableName + " (listid, title,body, kid, cid, money,isfb,uid,deadline_remark,carriage_fee,supply_total)" +
+                                cmd.CommandText = @"INSERT INTO " + Utils.dbtableName + " (id, title,area_name, kid, cid, price,state,uid,deadline_remark,carriage_fee,supply_total)" +
                                     " VALUES(@listid,@title,@body,@kid,@cid,@money,@isfb,@uid,@deadline_remark,@carriage_fee,@supply_total)";
                                 cmd.Parameters.Add(new SQLiteParameter("@listid", i));
                                 cmd.Parameters.Add(new SQLiteParameter("@title", fbright[i - 1].Trim().Split('※')[0]));
@@ -165,7 +165,7 @@ namespace SyroRex.Release
 
                 DataTable dtUser = Utils.GetUserDB(Program.vMember.id);
                 string fbday = DateTime.Now.ToString("yyyy-MM-dd");
-                string lastfbday = dtUser.Rows[0]["LastUpdateDayNumDateTime"].ToString();
+                string lastfbday = dtUser.Rows[0]["u_update_time"].ToString();
                 // The stored last-post day is reset when it differs from today in yyyy-MM-dd form.
                 if (string.IsNullOrEmpty(lastfbday) || !fbday.Equals(lastfbday))
                 {
@@ -244,6 +244,8 @@ namespace SyroRex.Release
                             listViewTitle.Items[i - 1].SubItems[1].Text = "未发布";
                         }
                     }
+                    // MainForm reloads the credits when the last row is reached.
+                    if (vMainStatus != null) Invoke(vMainStatus, listViewTitle.Items[i - 1].SubItems[2].Text, listViewTitle.Items.Count, i);
                 }
             }
             catch (Exception ex)

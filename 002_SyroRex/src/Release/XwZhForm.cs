@@ -295,6 +295,8 @@ namespace SyroRex.Release
                             this.listViewTitle.Items[i - 1].SubItems[1].Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x2d2);
                         }
                     }
+                    // MainForm reloads the credits when the last row is reached.
+                    if (this.vMainStatus != null) this.Invoke(this.vMainStatus, this.listViewTitle.Items[i - 1].SubItems[2].Text, this.listViewTitle.Items.Count, i);
                 }
             }
             catch (Exception exception)

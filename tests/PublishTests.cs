@@ -1,0 +1,151 @@
+using System;
+using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SyroRex;
+using SyroRex.Release;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The adding forms and the posting windows, opened as MainForm and AddGYForm open them.</summary>
+    public class PublishTests
+    {
+        static readonly Type Program = typeof(LoginForm).Assembly.GetType("SyroRex.Program");
+
+        static GetMainStatusDelegate Status(MainForm main, string handler)
+        {
+            return (GetMainStatusDelegate)Delegate.CreateDelegate(typeof(GetMainStatusDelegate), main, handler);
+        }
+
+        static int Queued(string table)
+        {
+            using (SQLiteConnection c = new SQLiteConnection("data source=" + Path.Combine(Ui.Dir, "data.db")))
+            {
+                c.Open();
+                SQLiteCommand cmd = c.CreateCommand();
+                cmd.CommandText = "SELECT COUNT(*) FROM " + table + " WHERE uid = 4";
+                return Convert.ToInt32(cmd.ExecuteScalar());
+            }
+        }
+
+        static string[] States(Form form)
+        {
+            return Ui.Get<ListView>(form, "listViewTitle").Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+        }
+
+        /// <summary>Opens an adding form as MainForm does, fills it and asks it to generate.</summary>
+        static Func<bool> Add<T>(string handler, params string[] titles) where T : AddCPForm, new()
+        {
+            return () =>
+            {
+                MainForm main = Ui.Open<MainForm>();
+                T add = new T();
+                add.vMainStatus = Status(main, handler);
+                add.MdiParent = main;
+                add.StartPosition = FormStartPosition.CenterScreen;
+                add.Show();
+                Ui.Get<TextBox>(add, "txtTitle").Text = string.Join("\r\n", titles);
+                Ui.Get<TextBox>(add, "txtArea").Text = "Demo City";
+                Ui.Get<TextBox>(add, "txtPrice").Text = "99";
+                Ui.Get<TextBox>(add, "supplyTxt").Text = "100 t";
+                Ui.Click(Ui.Get<Button>(add, "Btn_AddTitle"));
+                return true;
+            };
+        }
+
+        /// <summary>Starts posting in the window, with the cached credits changed so that a reload shows.</summary>
+        static Func<bool> Post(Func<Form> window)
+        {
+            return () =>
+            {
+                Form form = window();
+                if (form == null) return false;
+                ((SyroRex.newsoft.UserModel)Ui.Field(Program, "vMember")).bean = 7;
+                Ui.Click(Ui.Get<Button>(form, "Btn_Add"));
+                return true;
+            };
+        }
+
+        static Func<bool> Posted(Func<Form> window, params string[] final)
+        {
+            return () => States(window()).SequenceEqual(final) && ((ToolStripItem)Ui.Field(Ui.Open<MainForm>(), "Tss_Golds")).Text.EndsWith("7");
+        }
+
+        static string Unique(string name)
+        {
+            return name + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
+        }
+
+        [Fact]
+        public void AddCPFormOpensCpZhFormWhichPostsBothTitlesAndLeavesNoQueue()
+        {
+            string a = Unique("Product A"), b = Unique("Product B");
+            string[] listed = null;
+            int queued = -1;
+            ClientStartTests.Open<MainForm>("poster", null, null, Add<AddCPForm>("GetCPMainStatus", a, b), () =>
+            {
+                CpZhForm cp = Ui.Open<CpZhForm>();
+                if (cp == null) return false;
+                listed = Ui.Get<ListView>(cp, "listViewTitle").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text + "|" + i.SubItems[3].Text).ToArray();
+                queued = Queued("tb_title");
+                Assert.Equal("99", cp.price);
+                Assert.Equal("100 t", cp.supply_total);
+                return true;
+            }, Post(Ui.Open<CpZhForm>), Posted(Ui.Open<CpZhForm>, "成功", "成功"));
+            Assert.Equal(new[] { a + "|Demo City", b + "|Demo City" }, listed);
+            Assert.Equal(2, queued);
+            Assert.Equal(0, Queued("tb_title"));
+        }
+
+        [Fact]
+        public void ATitleTheMemberAlreadyHasIsMarkedAsTheCodeMarksMinus2()
+        {
+            string a = Unique("Twice");
+            ClientStartTests.Open<MainForm>("poster", null, null, Add<AddCPForm>("GetCPMainStatus", a, a),
+                Post(Ui.Open<CpZhForm>), Posted(Ui.Open<CpZhForm>, "成功", "已有"));
+            Assert.Equal(0, Queued("tb_title"));
+        }
+
+        [Fact]
+        public void GyZhFormPostsTheEntriesAsAddGYFormBuildsThem()
+        {
+            string a = Unique("Supply A"), b = Unique("Supply B");
+            int queued = -1;
+            ClientStartTests.Open<MainForm>("poster", null, null, () =>
+            {
+                GyZhForm gy = new GyZhForm();
+                gy.MdiParent = Ui.Open<MainForm>();
+                gy.list = new List<string> { a + "※Demo City", b + "※Demo Town" };
+                gy.vMainStatus = Status(Ui.Open<MainForm>(), "GetGYMainStatus");
+                gy.price = "10";
+                gy.cid = "1";
+                gy.kid = "9";
+                gy.Show();
+                queued = Queued("tb_gy_title");
+                return true;
+            }, Post(Ui.Open<GyZhForm>), Posted(Ui.Open<GyZhForm>, "发布成功", "发布成功"));
+            Assert.Equal(2, queued);
+            Assert.Equal(0, Queued("tb_gy_title"));
+        }
+
+        [Fact]
+        public void AddXWFormOpensXwZhFormWhichStopsAtItsHiddenConnectionString()
+        {
+            Exception stop = Assert.ThrowsAny<Exception>(() => ClientStartTests.Open<MainForm>("poster", null, null,
+                Add<AddXWForm>("GetXWMainStatus", Unique("News")), () => false));
+            Assert.Contains("XwZhForm.XwZhForm_Load", stop.InnerException.StackTrace);
+            Assert.Contains("[hidden", stop.InnerException.Message);
+        }
+
+        [Fact]
+        public void AddCPFormWithoutTitlesShowsTheMessageAndOpensNothing()
+        {
+            var seen = ClientStartTests.Open<MainForm>("poster", null, null, Add<AddCPForm>("GetCPMainStatus"), () => true);
+            Assert.Contains("提示|标题不能为空", seen);
+            Assert.Null(Ui.Open<CpZhForm>());
+        }
+    }
+}
