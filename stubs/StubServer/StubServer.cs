@@ -44,6 +44,19 @@ namespace Stubs
             {
                 byte[] body;
                 string type = "text/xml; charset=utf-8";
+                if (ctx.Request.Url.AbsolutePath == "/test/paid")
+                {
+                    // A test's own request, not an operation the client has: marks one order paid.
+                    DataRow order;
+                    lock (gate)
+                    {
+                        order = Find("user_recharge", "recharge_no", ctx.Request.QueryString["order"]);
+                        if (order != null) order["status"] = 1;
+                    }
+                    ctx.Response.StatusCode = order != null ? 200 : 404;
+                    ctx.Response.Close();
+                    return;
+                }
                 if (ctx.Request.HttpMethod == "POST" && ctx.Request.Headers["SOAPAction"] != null)
                 {
                     XmlDocument doc = new XmlDocument();
@@ -240,6 +253,34 @@ namespace Stubs
                     return Find("article_class", "id", Arg(args, "id"));
                 case "GetContextCount":
                     return Where("article_content", "uid", Arg(args, "uid"), "cid", Arg(args, "cid")).Count;
+                case "Recharge":
+                case "VipOpen":
+                case "VipUpgrade":
+                    // Billing is not rebuilt: each request becomes an unpaid order of the stand-in.
+                    int order = Insert("user_recharge", model, "status", 0, "create_time", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+                        "remark", name == "Recharge" ? "充值" : model["vip_name", Ns].InnerText, "flag", 0, "recharge_no", "");
+                    DataRow row = Find("user_recharge", "id", order);
+                    row["recharge_no"] = "R" + DateTime.Now.ToString("yyyyMMddHHmmss") + order;
+                    return row;
+                case "WeiXinPay":
+                    DataRow pay = Find("user_recharge", "recharge_no", model["recharge_no", Ns].InnerText);
+                    return pay == null ? null : "wxpay://" + pay["recharge_no"] + "?amount=" + pay["amount"] + "&beans=" + pay["beans"] + "&member=" + pay["mid"];
+                case "GetOrderByOrderNo":
+                    DataRow paid = Find("user_recharge", "recharge_no", model["order_no", Ns].InnerText);
+                    return paid != null && Convert.ToString(paid["status"]) == "1" ? 1 : 0;
+                case "RechargeLog":
+                    return TableXml(Where("user_recharge", "mid", Arg(args, "mid")), "create_time", "remark", "amount", "beans", "tradesource:pay_type", "flag");
+                case "UserDetail":
+                    DataRow vip = Find("member", "id", Arg(args, "mid"));
+                    int level;
+                    Table("member", "vip_level");
+                    return vip != null && int.TryParse(Convert.ToString(vip["vip_level"]), out level) ? level : 0;
+                case "EditZL":
+                    DataRow edit = Find("member", "id", model["id", Ns].InnerText);
+                    if (edit == null) return 0;
+                    foreach (XmlNode n in model.ChildNodes)
+                        if (n is XmlElement && n.LocalName != "id" && n.LocalName != "bean" && n.LocalName != "username") { Table("member", n.LocalName); edit[n.LocalName] = n.InnerText; }
+                    return 1;
                 case "AddType":
                     return Insert("article_class", model);
                 case "updateClass":

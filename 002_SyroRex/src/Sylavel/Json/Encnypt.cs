@@ -12,7 +12,8 @@ namespace Sylavel.Json
     {
         /// <summary>
         /// type 1 encrypts the text to Base64, any other value decrypts Base64 back to text. The key
-        /// and IV are the UTF-8 bytes of the given strings, cut or zero-filled to DES's 8 bytes.
+        /// and IV are the first 8 bytes of the MD5 of the given strings (DES refuses weak keys such
+        /// as the zero bytes that an empty key would give).
         /// </summary>
         public static string DES(string text, int type, string key, string iv)
         {
@@ -28,10 +29,12 @@ namespace Sylavel.Json
 
         static byte[] Bytes8(string s)
         {
-            byte[] b = new byte[8];
-            byte[] src = Encoding.UTF8.GetBytes(s ?? "");
-            Array.Copy(src, b, Math.Min(8, src.Length));
-            return b;
+            using (MD5 md5 = MD5.Create())
+            {
+                byte[] b = new byte[8];
+                Array.Copy(md5.ComputeHash(Encoding.UTF8.GetBytes(s ?? "")), b, 8);
+                return b;
+            }
         }
     }
 }
