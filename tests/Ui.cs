@@ -20,17 +20,40 @@ namespace Tests
         public static readonly string Dir = AppDomain.CurrentDomain.BaseDirectory;
 
         /// <summary>
-        /// Runs start on a new UI thread. Every 100 ms a message box that is open is recorded
+        /// Every window of the tests runs on one UI thread: under Mono a second thread's modal
+        /// file dialog never returns.
+        /// </summary>
+        static System.Collections.Concurrent.BlockingCollection<Action> Work;
+        static Thread UiThread;
+
+        static Ui()
+        {
+            Restart();
+        }
+
+        static void Restart()
+        {
+            if (UiThread != null) UiThread.Abort();
+            System.Collections.Concurrent.BlockingCollection<Action> work = Work = new System.Collections.Concurrent.BlockingCollection<Action>();
+            UiThread = new Thread(() => { foreach (Action a in work.GetConsumingEnumerable()) a(); });
+            UiThread.IsBackground = true;
+            UiThread.SetApartmentState(ApartmentState.STA);
+            UiThread.Start();
+        }
+
+        /// <summary>
+        /// Runs start on the UI thread. Every 100 ms a message box that is open is recorded
         /// ("caption|text") and answered with answer(text) (OK when null); else the current step
-        /// runs, and once it returns true the next one does. After the last step every open form
-        /// is closed. Returns the message boxes seen; rethrows what the thread threw.
+        /// runs, and once it returns true the next one does. After the last step the open windows
+        /// are closed, the topmost first. Returns the message boxes seen; rethrows what the thread threw.
         /// </summary>
         public static List<string> Run(Action start, Func<string, DialogResult> answer, params Func<bool>[] steps)
         {
             List<string> seen = new List<string>();
             Exception error = null;
             int next = 0;
-            Thread ui = new Thread(() =>
+            ManualResetEvent done = new ManualResetEvent(false);
+            Work.Add(() =>
             {
                 System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += (s, e) =>
@@ -50,17 +73,16 @@ namespace Tests
                         }
                         else
                         {
-                            CloseAll();
+                            CloseTop();
                         }
                     }
                     catch (Exception ex)
                     {
                         error = error ?? ex;
                         next = steps.Length;
-                        CloseAll();
                     }
                 };
-                ThreadExceptionEventHandler thrown = (s, e) => { error = error ?? e.Exception; next = steps.Length; CloseAll(); };
+                ThreadExceptionEventHandler thrown = (s, e) => { error = error ?? e.Exception; next = steps.Length; };
                 Application.ThreadException += thrown;
                 timer.Start();
                 try
@@ -71,15 +93,15 @@ namespace Tests
                 }
                 catch (Exception ex) { error = error ?? ex; }
                 timer.Stop();
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList())
                     f.Dispose();
                 Application.ThreadException -= thrown;
+                timer.Dispose();
+                done.Set();
             });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            if (!ui.Join(60000))
+            if (!done.WaitOne(60000))
             {
-                ui.Abort();
+                Restart();
                 throw new TimeoutException("UI did not finish; step " + next + " of " + steps.Length + "; seen: " + string.Join(" / ", seen));
             }
             if (error != null) throw new Exception("UI failed at step " + next + "; seen: " + string.Join(" / ", seen), error);
@@ -87,10 +109,14 @@ namespace Tests
             return seen;
         }
 
-        static void CloseAll()
+        /// <summary>
+        /// Closes the topmost window, one a tick, so that each modal loop ends before the window
+        /// under it closes. A message box that a worker thread showed belongs to that thread.
+        /// </summary>
+        static void CloseTop()
         {
-            foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
-                f.Close();
+            Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => !f.InvokeRequired && f.Visible && !f.IsDisposed);
+            if (top != null) top.Close();
         }
 
         static void Assert(bool ok, string message)
@@ -112,27 +138,27 @@ namespace Tests
             button.BeginInvoke(new MethodInvoker(button.PerformClick));
         }
 
-        /// <summary>A step that picks the files in the open file dialog and accepts it.</summary>
+        /// <summary>A step that types the files into the open file dialog's name box and presses Open.</summary>
         public static Func<bool> PickFiles(params string[] paths)
         {
             return () =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible);
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().Name == "DialogForm" && f.Visible && !f.IsDisposed);
                 if (dialog == null) return false;
-                ComboBox name = Descendants(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown && c.GetType() == typeof(ComboBox));
-                name.Text = string.Join(" ", paths.Select(p => "\"" + p + "\""));
-                Click((Button)dialog.AcceptButton);
+                FileDialog owner = (FileDialog)Field(dialog, "owner");
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner)).Text =
+                    string.Join(" ", paths.Select(p => "\"" + p + "\""));
+                MethodInfo open = typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance);
+                dialog.BeginInvoke(new MethodInvoker(() => open.Invoke(owner, new object[] { dialog, EventArgs.Empty })));
                 return true;
             };
         }
 
-        static System.Collections.Generic.IEnumerable<Control> Descendants(Control root)
+        /// <summary>Clicks a control that has no PerformClick (a picture box), as Click(Button) does.</summary>
+        public static void Click(Control control)
         {
-            foreach (Control c in root.Controls)
-            {
-                yield return c;
-                foreach (Control d in Descendants(c)) yield return d;
-            }
+            MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            control.BeginInvoke(new MethodInvoker(() => onClick.Invoke(control, new object[] { EventArgs.Empty })));
         }
 
         public static void Click(ToolStripItem item)

@@ -18,12 +18,13 @@ namespace SyroRex
         /// <summary>
         /// 图片存储目录
         /// </summary>
-        public static string API_ImageUrl = "https://apix.cloudpromo.example/YunSoftUploadFile/";
+        public static string API_ImageUrl = System.Configuration.ConfigurationManager.AppSettings["API_ImageUrl"];
         /// <summary>
-        /// Logo images and videos use plain http, unlike the upload directory above.
+        /// Logo images ({0} member id, {1} file name) and video covers ({0} member id, {1} category,
+        /// {2} slot); all three addresses come from the exe's config.
         /// </summary>
-        public static string User_ImageUrl = "http://auto.cloudpromo.example/UploadFile/LogoImages/";
-        public static string API_VideoUrl = "http://abcd.cloudpromo.example/upload/videos/";
+        public static string User_ImageUrl = System.Configuration.ConfigurationManager.AppSettings["User_ImageUrl"];
+        public static string API_VideoUrl = System.Configuration.ConfigurationManager.AppSettings["API_VideoUrl"];
         /// <summary>
         /// 主程序
         /// </summary>

@@ -18,7 +18,7 @@ namespace Stubs
         /// <summary>The one place the port is set; the config files beside the programs name it.</summary>
         public const int Port = 8085;
         const string Ns = "http://tempuri.org/";
-        static string www;
+        static string www, uploads;
         static readonly DataSet store = new DataSet("store");
         static readonly object gate = new object();
 
@@ -26,6 +26,7 @@ namespace Stubs
         {
             string root = args.Length > 0 ? args[0] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..");
             www = Path.GetFullPath(Path.Combine(root, "www"));
+            uploads = Path.GetFullPath(Path.Combine(root, "uploads"));
             store.ReadXml(Path.Combine(root, "data", "store.xml"));
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");
@@ -66,7 +67,8 @@ namespace Stubs
                 }
                 else
                 {
-                    string file = LocalPath(ctx.Request.Url.AbsolutePath);
+                    string path = ctx.Request.Url.AbsolutePath;
+                    string file = path.StartsWith("/files/") ? Stored(path.Substring("/files/".Length)) : LocalPath(path);
                     if (file == null || !File.Exists(file))
                     {
                         ctx.Response.StatusCode = 404;
@@ -87,6 +89,13 @@ namespace Stubs
                 ctx.Response.StatusCode = 500;
                 ctx.Response.Close();
             }
+        }
+
+        /// <summary>Maps a path that the image service was given into stubs/uploads; one that leaves it maps to nothing.</summary>
+        static string Stored(string path)
+        {
+            string file = Path.GetFullPath(Path.Combine(uploads, Uri.UnescapeDataString(path).Replace('\\', '/').TrimStart('/')));
+            return file.StartsWith(uploads + Path.DirectorySeparatorChar) ? file : null;
         }
 
         /// <summary>Maps a URL path into stubs/www; a path that leaves it maps to nothing.</summary>
@@ -281,6 +290,26 @@ namespace Stubs
                     foreach (XmlNode n in model.ChildNodes)
                         if (n is XmlElement && n.LocalName != "id" && n.LocalName != "bean" && n.LocalName != "username") { Table("member", n.LocalName); edit[n.LocalName] = n.InnerText; }
                     return 1;
+                case "FileUploadImage":
+                    string stored = Stored(Arg(args, "path"));
+                    if (stored == null) return "ERROR";
+                    Directory.CreateDirectory(Path.GetDirectoryName(stored));
+                    File.WriteAllBytes(stored, Convert.FromBase64String(Arg(args, "fs")));
+                    return "OK";
+                case "updateClassByIsImage":
+                case "updateClassByIsVideo":
+                    string kind = name == "updateClassByIsImage" ? "image" : "video";
+                    DataRow cls = Find("article_class", "id", Arg(args, "id"));
+                    if (cls == null) return 0;
+                    Table("article_class", kind + "_slots");
+                    cls[kind + "_slots"] = Convert.ToString(cls[kind + "_slots"]) + Arg(args, "xh") + ",";
+                    return Update("article_class", Arg(args, "id"), name == "updateClassByIsImage" ? "isimgtrue" : "isvideotrue", 1);
+                case "UpdateLogo":
+                case "UpdateHFLogo1":
+                case "UpdateHFLogo2":
+                case "UpdateHFLogo3":
+                case "UpdateWX":
+                    return Update("member", Arg(args, "id"), name.Substring("Update".Length).ToLower(), 1);
                 case "AddType":
                     return Insert("article_class", model);
                 case "updateClass":

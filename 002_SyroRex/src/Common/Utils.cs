@@ -317,7 +317,8 @@ namespace SyroRex.Common
                 int nFileLen = Convert.ToInt32(Math.Round(Convert.ToDecimal(fi.Length) / 1024, 2));
                 if (nFileLen < 1024)
                 {
-                    string path = "/images_class/" + Program.vMember.id + "/" + vFileName + fi.FullName.Substring(fi.FullName.LastIndexOf("."));
+                    // vFileName is the whole name the picture is shown under (IndexForm's logo.jpg).
+                    string path = "/images_class/" + Program.vMember.id + "/" + vFileName;
 					System.IO.FileStream sr = new System.IO.FileStream(vOpenFile.FileName, System.IO.FileMode.Open);
                     try
                     {

@@ -188,8 +188,8 @@ namespace SyroRex.Release
                 string vId = CBox_Cate.SelectedValue.ToString();
 
 
-                // The dialog receives "categoryId-slot", so slot 7 of category 12 gives "12-7".
-                Utils.OpenFileVideo(vOpenFile, CBox_Cate.SelectedValue.ToString() + "-" + tag);
+                // The dialog receives "categoryId_slot", so slot 7 of category 12 gives "12_7".
+                Utils.OpenFileVideo(vOpenFile, CBox_Cate.SelectedValue.ToString() + "_" + tag);
                 // The model is fetched again after the dialog so the box is refreshed against the
                 // current category settings.
                 article_class model = this.w.GetModelKid(int.Parse(CBox_Cate.SelectedValue.ToString()));
