@@ -1,5 +1,4 @@
 using System;
-using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -77,34 +76,10 @@ namespace Tests
             return ((ToolStripItem)Ui.Field(main, item)).Text;
         }
 
-        static int UserRows(int id)
-        {
-            using (SQLiteConnection c = new SQLiteConnection("data source=" + Path.Combine(Ui.Dir, "data.db")))
-            {
-                c.Open();
-                SQLiteCommand cmd = c.CreateCommand();
-                cmd.CommandText = "SELECT COUNT(*) FROM tbl_user WHERE u_id = @id";
-                cmd.Parameters.AddWithValue("@id", id);
-                return Convert.ToInt32(cmd.ExecuteScalar());
-            }
-        }
-
-        static void DeleteUserRow(int id)
-        {
-            using (SQLiteConnection c = new SQLiteConnection("data source=" + Path.Combine(Ui.Dir, "data.db")))
-            {
-                c.Open();
-                SQLiteCommand cmd = c.CreateCommand();
-                cmd.CommandText = "DELETE FROM tbl_user WHERE u_id = @id";
-                cmd.Parameters.AddWithValue("@id", id);
-                cmd.ExecuteNonQuery();
-            }
-        }
-
         [Fact]
         public void ASeededMemberSignsInAndTheMainWindowShowsNameCreditsAndVersion()
         {
-            DeleteUserRow(1);
+            Ui.Db("DELETE FROM tbl_user WHERE u_id = @id", 1);
             string title = null;
             MainForm main = null;
             Start(() =>
@@ -123,7 +98,7 @@ namespace Tests
                 return true;
             });
             Assert.Contains("-V1.0.0.0", title);
-            Assert.Equal(1, UserRows(1));
+            Assert.Equal(1, Ui.Db("SELECT COUNT(*) FROM tbl_user WHERE u_id = @id", 1));
         }
 
         [Fact]

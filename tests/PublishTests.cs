@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -22,13 +21,7 @@ namespace Tests
 
         static int Queued(string table)
         {
-            using (SQLiteConnection c = new SQLiteConnection("data source=" + Path.Combine(Ui.Dir, "data.db")))
-            {
-                c.Open();
-                SQLiteCommand cmd = c.CreateCommand();
-                cmd.CommandText = "SELECT COUNT(*) FROM " + table + " WHERE uid = 4";
-                return Convert.ToInt32(cmd.ExecuteScalar());
-            }
+            return Ui.Db("SELECT COUNT(*) FROM " + table + " WHERE uid = @id", 4);
         }
 
         static string[] States(Form form)

@@ -183,6 +183,19 @@ namespace Tests
             t.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).SetValue(owner is Type ? null : owner, value);
         }
 
+        /// <summary>Runs one SQL statement on the client's data.db beside the tests; @id is the member.</summary>
+        public static int Db(string sql, int id)
+        {
+            using (System.Data.SQLite.SQLiteConnection c = new System.Data.SQLite.SQLiteConnection("data source=" + Path.Combine(Dir, "data.db")))
+            {
+                c.Open();
+                System.Data.SQLite.SQLiteCommand cmd = c.CreateCommand();
+                cmd.CommandText = sql;
+                cmd.Parameters.AddWithValue("@id", id);
+                return Convert.ToInt32(cmd.ExecuteScalar());
+            }
+        }
+
         /// <summary>Ids of the processes whose command line names the program; kills them when asked.</summary>
         public static List<int> Processes(string program, bool kill)
         {
