@@ -17,10 +17,12 @@ CREATE TABLE IF NOT EXISTS tbl_commonConfig (
   value TEXT,
   remark TEXT
 );
--- The posting windows' queues: CpZhForm's tb_title and GyZhForm's Utils.dbtableName.
+-- The posting windows' queues: CpZhForm's tb_title and GyZhForm's Utils.dbtableName. Each
+-- window writes its own column names; the generated columns give both the names that Utils'
+-- DeleteTitleDB and GetTitlesDB read (id is the list position, num the order of saving).
 CREATE TABLE IF NOT EXISTS tb_title (
   num INTEGER PRIMARY KEY,
-  id INT,
+  tid INT,
   title TEXT,
   area_name TEXT,
   state TEXT,
@@ -30,19 +32,24 @@ CREATE TABLE IF NOT EXISTS tb_title (
   uid INT,
   deadline_remark TEXT,
   carriage_fee TEXT,
-  supply_total TEXT
+  supply_total TEXT,
+  id INT GENERATED ALWAYS AS (tid)
 );
 CREATE TABLE IF NOT EXISTS tb_gy_title (
   num INTEGER PRIMARY KEY,
-  id INT,
+  listid INT,
   title TEXT,
-  area_name TEXT,
-  state TEXT,
+  body TEXT,
   kid INT,
   cid INT,
-  price TEXT,
+  money TEXT,
+  isfb TEXT,
   uid INT,
   deadline_remark TEXT,
   carriage_fee TEXT,
-  supply_total TEXT
+  supply_total TEXT,
+  id INT GENERATED ALWAYS AS (listid),
+  state TEXT GENERATED ALWAYS AS (isfb),
+  area_name TEXT GENERATED ALWAYS AS (body),
+  price TEXT GENERATED ALWAYS AS (money)
 );

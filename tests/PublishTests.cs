@@ -125,6 +125,28 @@ namespace Tests
         }
 
         [Fact]
+        public void AResumedGyZhFormListsTheSavedQueueFromDataDbAndPostsIt()
+        {
+            string a = Unique("Saved A"), b = Unique("Saved B");
+            string[] listed = null;
+            Func<GyZhForm> open = () => Application.OpenForms.OfType<GyZhForm>().LastOrDefault(f => f.Visible && f.sfjx);
+            ClientStartTests.Open<MainForm>("poster", null, null, () =>
+            {
+                GyZhForm saved = new GyZhForm { MdiParent = Ui.Open<MainForm>(), list = new List<string> { a + "※Demo City", b + "※Demo Town" }, price = "10", cid = "1", kid = "9" };
+                saved.Show();
+                saved.Close();
+                ((SyroRex.newsoft.UserModel)Ui.Field(Program, "vMember")).bean = 7;
+                GyZhForm resumed = new GyZhForm { MdiParent = Ui.Open<MainForm>(), sfjx = true, vMainStatus = Status(Ui.Open<MainForm>(), "GetGYMainStatus") };
+                resumed.Show();
+                listed = Ui.Get<ListView>(resumed, "listViewTitle").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text + "|" + i.SubItems[3].Text).ToArray();
+                Assert.Equal("9", resumed.kid);
+                return true;
+            }, Posted(open, "发布成功", "发布成功"));
+            Assert.Equal(new[] { b + "|Demo Town", a + "|Demo City" }, listed);
+            Assert.Equal(0, Queued("tb_gy_title"));
+        }
+
+        [Fact]
         public void AddXWFormOpensXwZhFormWhichStopsAtItsHiddenConnectionString()
         {
             Exception stop = Assert.ThrowsAny<Exception>(() => ClientStartTests.Open<MainForm>("poster", null, null,

@@ -84,7 +84,7 @@ namespace SyroRex.Release
                                 // index 1 throw, and the catch below then rolls back the whole
                                 // batch.
                                 listViewTitle.Items.Add(new ListViewItem(new string[] { i.ToString(), "", listt[i - 1].Trim().Split('※')[0], listt[i - 1].Trim().Split('※')[1] }));
-                                cmdtext.CommandText = "Insert Into tb_title(id,title,area_name,state,kid,cid,price,uid,deadline_remark,carriage_fee,supply_total) Values(@tid,@title,@area_name,@state,@kid,@cid,@price,@uid,@deadline_remark,@carriage_fee,@supply_total)";
+                                cmdtext.CommandText = "Insert Into tb_title(tid,title,area_name,state,kid,cid,price,uid,deadline_remark,carriage_fee,supply_total) Values(@tid,@title,@area_name,@state,@kid,@cid,@price,@uid,@deadline_remark,@carriage_fee,@supply_total)";
                                 // tid runs from 1 in list order. It later serves as the key for
                                 // deleting the row once it is finished.
                                 cmdtext.Parameters.Add(new SQLiteParameter("@tid", i));

@@ -108,7 +108,7 @@ namespace SyroRex.Release
                                 // and the part after it the area shown in column 3.
                                 listViewTitle.Items.Add(new ListViewItem((new string[] { i.ToString(), "未发布", fbright[i - 1].Trim().Split('※')[0], fbright[i - 1].Trim().Split('※')[1] })));
 
-                                cmd.CommandText = @"INSERT INTO " + Utils.dbtableName + " (id, title,area_name, kid, cid, price,state,uid,deadline_remark,carriage_fee,supply_total)" +
+                                cmd.CommandText = @"INSERT INTO " + Utils.dbtableName + " (listid, title,body, kid, cid, money,isfb,uid,deadline_remark,carriage_fee,supply_total)" +
                                     " VALUES(@listid,@title,@body,@kid,@cid,@money,@isfb,@uid,@deadline_remark,@carriage_fee,@supply_total)";
                                 cmd.Parameters.Add(new SQLiteParameter("@listid", i));
                                 cmd.Parameters.Add(new SQLiteParameter("@title", fbright[i - 1].Trim().Split('※')[0]));
