@@ -1,7 +1,9 @@
 // Stand-in server for this project's tests and tries. It is not the real update host, the cloud
-// promotion WebService or the image service: it serves the files under stubs/www (the update
-// feeds and what they list) and answers the WebService's SOAP 1.1 operations from its own store,
-// a DataSet read from stubs/data/store.xml at start (changes live in memory until it stops).
+// promotion WebService, the image service or a billing service: it serves the files under
+// stubs/www (the update feeds and what they list), answers the SOAP 1.1 operations of the
+// WebService and the image service from its own store, a DataSet read from stubs/data/store.xml
+// at start (changes live in memory until it stops), keeps uploaded files under stubs/uploads and
+// serves them at /files/. Orders it makes stay unpaid unless a test asks /test/paid.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -13,7 +15,7 @@ using System.Xml;
 
 namespace Stubs
 {
-    public static partial class StubServer
+    public static class StubServer
     {
         /// <summary>The one place the port is set; the config files beside the programs name it.</summary>
         public const int Port = 8085;
