@@ -9,7 +9,6 @@ namespace SyroRex.Common
     {
         public struct Result
         {
-            public int Difference;
             public decimal Rate;
         }
 
@@ -30,7 +29,6 @@ namespace SyroRex.Common
                 int[] t = prev; prev = cur; cur = t;
             }
             int max = Math.Max(a.Length, b.Length);
-            ComputeResult.Difference = prev[b.Length];
             ComputeResult.Rate = max == 0 ? 1m : 1m - (decimal)prev[b.Length] / max;
         }
     }

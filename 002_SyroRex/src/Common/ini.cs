@@ -16,7 +16,7 @@ namespace SyroRex.Common
             return Read(path, DefaultSection, key);
         }
 
-        public static string Read(string path, string section, string key)
+        static string Read(string path, string section, string key)
         {
             string value;
             return Load(path).TryGetValue(section, out Dictionary<string, string> keys) && keys.TryGetValue(key, out value) ? value : "";
