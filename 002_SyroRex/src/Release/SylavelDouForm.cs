@@ -86,7 +86,7 @@ namespace SyroRex.Release
 
         private void SylavelDouForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (myThread != null && myThread.IsAlive && myThread != Thread.CurrentThread)
+            if (myThread != null && myThread.IsAlive)
             {
                 myThread.Abort();
             }
