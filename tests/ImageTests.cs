@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Windows.Forms;
 using Sylavel.Cloud.Release;
+using SyroRex;
 using SyroRex.newsoft;
 using SyroRex.Release;
 using Xunit;
@@ -61,13 +62,16 @@ namespace Tests
         }
 
         [Fact]
-        public void ImageManagementStoresAPickedPictureMarksTheCategoryAndShowsIt()
+        public void ImageManagementStoresAPickedPictureMarksTheCategoryAndShowsItAgainWhenReopened()
         {
             string png = Png("slot", 7);
             Func<PictureBox> slot = () => Ui.Get<PictureBox>(Ui.Open<ImageForm>(), "ImageBox3");
             ClientStartTests.Open<ImageForm>("demo", "ToolStripMenuItem1NEWTPGL", null,
                 () => { Ui.Click(slot()); return true; },
-                Ui.PickFiles(png), Shows(slot, 7));
+                Ui.PickFiles(png), Shows(slot, 7),
+                () => { Ui.Open<ImageForm>().Close(); return true; },
+                () => { Ui.Click((ToolStripItem)Ui.Field(Ui.Open<MainForm>(), "ToolStripMenuItem1NEWTPGL")); return true; },
+                () => Ui.Open<ImageForm>() != null, Shows(slot, 7));
             Assert.Equal(File.ReadAllBytes(png), Stored("images_class/1/1_3.png"));
             Assert.Equal(1, new WebService().GetModelKid(1).isimgtrue);
         }
@@ -83,12 +87,12 @@ namespace Tests
         }
 
         [Fact]
-        public void TheBatchWindowUploadsSeveralFilesForTheCategoryAndMarksEachRow()
+        public void VideoFormsBatchWindowUploadsSeveralCoversForTheCategoryAndMarksEachRow()
         {
             string[] files = { Png("batch1", 3), Png("batch2", 4) };
             string[] states = null;
-            ClientStartTests.Open<ImageForm>("demo", "ToolStripMenuItem1NEWTPGL", null,
-                () => { Ui.Click(Ui.Get<Button>(Ui.Open<ImageForm>(), "Btn_Batch")); return true; },
+            ClientStartTests.Open<VideoForm>("demo", "ToolStripMenuItemVideo", null,
+                () => { Ui.Click(Ui.Get<Button>(Ui.Open<VideoForm>(), "Btn_Batch")); return true; },
                 () => { BatchForm batch = Ui.Open<BatchForm>(); if (batch == null) return false; Ui.Click(Ui.Get<Button>(batch, "Btn_Choice")); return true; },
                 Ui.PickFiles(files),
                 () => { Ui.Click(Ui.Get<Button>(Ui.Open<BatchForm>(), "Btn_Upload")); return true; },
@@ -99,22 +103,17 @@ namespace Tests
         }
 
         [Fact]
-        public void AVideoForASlotIsStoredAndMarksTheCategoryAndTheBatchButtonOpensItsWindow()
+        public void AVideoForASlotIsStoredAndMarksTheCategory()
         {
             string video = Bytes("clip.mp4", 4096);
-            string batchCategory = null;
             ClientStartTests.Open<VideoForm>("demo", "ToolStripMenuItemVideo", null,
                 () => { Ui.Click(Ui.Get<PictureBox>(Ui.Open<VideoForm>(), "ImageBox07")); return true; },
                 Ui.PickFiles(video),
-                () => Stored("images_class/1/1_7.mp4") != null,
-                () => { Ui.Click(Ui.Get<Button>(Ui.Open<VideoForm>(), "Btn_Batch")); return true; },
-                () => { BatchForm batch = Ui.Open<BatchForm>(); if (batch == null) return false; batchCategory = batch.vCateId; batch.Close(); return true; },
-                () => true);
+                () => Stored("images_class/1/1_7.mp4") != null);
             Assert.Equal(File.ReadAllBytes(video), Stored("images_class/1/1_7.mp4"));
             string model = Soap("GetModelKid", "<id>1</id>");
             Assert.Contains("<isvideotrue>1</isvideotrue>", model);
             Assert.Contains("7,</video_slots>", model);
-            Assert.Equal("1", batchCategory);
         }
 
         [Fact]

@@ -1,24 +1,25 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using SyroRex.Common;
-using Sylavel.Cloud.Release;
 
 namespace SyroRex.Release
 {
     /// <summary>
-    /// 图片管理：选择栏目，显示其图片；点击图片位上传一张（Utils.OpenFile），
-    /// 或打开批量上传（BatchForm）。视频封面见 VideoForm。
+    /// 图片管理：选择栏目，显示其图片；点击图片位上传一张（Utils.OpenFile）。
+    /// 批量上传（BatchForm）存的是视频封面，见 VideoForm。
     /// </summary>
     public class ImageForm : Form
     {
         private const int Slots = 10;
+        /// <summary>Utils.OpenFile 可上传的扩展名，按其筛选顺序</summary>
+        private static readonly string[] Extensions = { ".jpg", ".gif", ".png", ".jpeg" };
         private bool fig = false;
         private OpenFileDialog vOpenFile = new OpenFileDialog();
         private ComboBox CBox_Cate;
         private Label label1;
-        private Button Btn_Batch;
         private PictureBox[] ImageBoxes = new PictureBox[Slots];
 
         public ImageForm()
@@ -50,6 +51,19 @@ namespace SyroRex.Release
             }
         }
 
+        /// <summary>
+        /// 图片位的图片按上传时的扩展名存储：取不到时试下一个扩展名
+        /// </summary>
+        private void ImageBox_LoadCompleted(object sender, AsyncCompletedEventArgs e)
+        {
+            PictureBox box = (PictureBox)sender;
+            int next = Array.IndexOf(Extensions, Path.GetExtension(box.ImageLocation)) + 1;
+            if (e.Error != null && next > 0 && next < Extensions.Length)
+            {
+                box.ImageLocation = Path.ChangeExtension(box.ImageLocation, Extensions[next]);
+            }
+        }
+
         private void CBox_Cate_SelectedIndexChanged(object sender, EventArgs e)
         {
             if (fig) ShowImages();
@@ -66,25 +80,10 @@ namespace SyroRex.Release
             }
         }
 
-        private void Btn_Batch_Click(object sender, EventArgs e)
-        {
-            if (CBox_Cate.SelectedValue != null)
-            {
-                BatchForm f = new BatchForm();
-                f.vCateId = CBox_Cate.SelectedValue.ToString();
-                f.ShowDialog();
-            }
-            else
-            {
-                MessageBox.Show("请先选择一个栏目后才能批量上传图片！", "错误提示");
-            }
-        }
-
         private void InitializeComponent()
         {
             this.label1 = new Label();
             this.CBox_Cate = new ComboBox();
-            this.Btn_Batch = new Button();
             this.SuspendLayout();
             this.label1.AutoSize = true;
             this.label1.Location = new Point(12, 16);
@@ -95,11 +94,6 @@ namespace SyroRex.Release
             this.CBox_Cate.Name = "CBox_Cate";
             this.CBox_Cate.Size = new Size(200, 20);
             this.CBox_Cate.SelectedIndexChanged += new EventHandler(this.CBox_Cate_SelectedIndexChanged);
-            this.Btn_Batch.Location = new Point(272, 10);
-            this.Btn_Batch.Name = "Btn_Batch";
-            this.Btn_Batch.Size = new Size(90, 24);
-            this.Btn_Batch.Text = "批量上传";
-            this.Btn_Batch.Click += new EventHandler(this.Btn_Batch_Click);
             for (int i = 0; i < Slots; i++)
             {
                 PictureBox box = new PictureBox();
@@ -110,13 +104,13 @@ namespace SyroRex.Release
                 box.SizeMode = PictureBoxSizeMode.Zoom;
                 box.Tag = (i + 1).ToString();
                 box.Click += new EventHandler(this.ImageBox_Click);
+                box.LoadCompleted += new AsyncCompletedEventHandler(this.ImageBox_LoadCompleted);
                 this.ImageBoxes[i] = box;
                 this.Controls.Add(box);
             }
             this.ClientSize = new Size(514, 250);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.CBox_Cate);
-            this.Controls.Add(this.Btn_Batch);
             this.Name = "ImageForm";
             this.Text = "图片管理";
             this.Load += new EventHandler(this.ImageForm_Load);
