@@ -1,9 +1,10 @@
 // Stand-in server for this project's tests and tries. It is not the real update host, the cloud
-// promotion WebService, the image service or a billing service: it serves the files under
-// stubs/www (the update feeds and what they list), answers the SOAP 1.1 operations of the
-// WebService and the image service from its own store, a DataSet read from stubs/data/store.xml
-// at start (changes live in memory until it stops), keeps uploaded files under stubs/uploads and
-// serves them at /files/. Orders it makes stay unpaid unless a test asks /test/paid.
+// promotion WebService, the image service, the article editor's page or a billing service: it
+// serves the files under stubs/www (the update feeds and what they list, and a stand-in editor
+// page), answers the SOAP 1.1 operations of the WebService and the image service from its own
+// store, a DataSet read from stubs/data/store.xml at start (changes live in memory until it
+// stops), keeps uploaded files under stubs/uploads and serves them at /files/. Orders it makes
+// stay unpaid unless a test asks /test/paid.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -78,7 +79,7 @@ namespace Stubs
                         return;
                     }
                     body = File.ReadAllBytes(file);
-                    type = "application/octet-stream";
+                    type = file.EndsWith(".html") ? "text/html; charset=utf-8" : "application/octet-stream";
                 }
                 ctx.Response.ContentType = type;
                 ctx.Response.ContentLength64 = body.Length;

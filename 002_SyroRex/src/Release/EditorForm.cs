@@ -10,7 +10,7 @@ namespace SyroRex.Release
     [ComVisible(true)]
     public partial class EditorForm : Form
     {
-        private string vEditorUrl = "http://editor.example/EditorMedia.html?sid=" + 0;
+        private string vEditorUrl = System.Configuration.ConfigurationManager.AppSettings["vEditorUrl"] + "?sid=" + 0;
         public GetHtmlContentDelegate vHtmlContent;
         public string _ETid = "";
         public string _Sid = "";
