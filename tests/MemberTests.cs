@@ -24,6 +24,18 @@ namespace Tests
             return text.Substring("wxpay://".Length, text.IndexOf('?') - "wxpay://".Length);
         }
 
+        /// <summary>Whether the screen shows the window's QR code where its picture box is.</summary>
+        static bool Shown(Form form)
+        {
+            PictureBox box = Ui.Get<PictureBox>(form, "CodeUrl");
+            using (Bitmap shot = new Bitmap(box.Width, box.Height))
+            {
+                using (Graphics g = Graphics.FromImage(shot)) g.CopyFromScreen(box.PointToScreen(Point.Empty), Point.Empty, box.Size);
+                Result seen = new BarcodeReader().Decode(shot);
+                return seen != null && seen.Text == new BarcodeReader().Decode((Bitmap)box.Image).Text;
+            }
+        }
+
         /// <summary>The test's own request to the stand-in that marks an order paid.</summary>
         static HttpStatusCode MarkPaid(string order)
         {
@@ -45,6 +57,7 @@ namespace Tests
             {
                 () => { T form = Ui.Open<T>(); choose(form); Ui.Click(Ui.Get<Button>(form, "HandleMember")); return true; },
                 () => Order(Ui.Open<T>()) != null,
+                () => Shown(Ui.Open<T>()),
                 () => { Assert.Equal(HttpStatusCode.OK, MarkPaid(Order(Ui.Open<T>()))); return true; },
                 () => Ui.Open<T>() == null,
             };

@@ -118,6 +118,8 @@ namespace SyroRex.Release
             this.HandleMember.Size = new Size(100, 25);
             this.HandleMember.Text = "立即充值";
             this.HandleMember.Click += new EventHandler(this.HandleMember_Click);
+            this.AutoScaleDimensions = new SizeF(6F, 12F);
+            this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(320, 315);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.CBox_Amount);
