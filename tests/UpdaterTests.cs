@@ -50,7 +50,11 @@ namespace Tests
         public void NewVersionIsDownloadedReplacedRecordedAndTheClientStarted()
         {
             WriteSet("update.xml", "1.0.0.0");
-            string shown = Run((f, t) => f.IsDisposed);
+            // As under a debugger on Windows: a window touched from another thread throws.
+            Control.CheckForIllegalCrossThreadCalls = true;
+            string shown;
+            try { shown = Run((f, t) => f.IsDisposed); }
+            finally { Control.CheckForIllegalCrossThreadCalls = false; }
             Assert.Contains("正在更新第1个文件：whatsnew.txt", shown);
             Assert.Contains("正在更新第2个文件：changes.txt", shown);
             Assert.EndsWith("更新完成\n", shown);
@@ -80,6 +84,15 @@ namespace Tests
             Run((f, t) => t == error);
             File.WriteAllText(setFile, "<UpdateSet><UpdateURL>" + Feed + "update.xml</UpdateURL></UpdateSet>");
             Run((f, t) => t == error);
+        }
+
+        [Fact]
+        public void AFeedThatCannotBeFetchedShowsTheErrorAndChangesNothing()
+        {
+            WriteSet("missing.xml", "1.0.0.0");
+            string before = File.ReadAllText(setFile);
+            Run((f, t) => t == "抱歉,更新发生错误");
+            Assert.Equal(before, File.ReadAllText(setFile));
         }
 
         [Fact]

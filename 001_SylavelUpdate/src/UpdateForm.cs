@@ -34,8 +34,9 @@ namespace Sylavel.Update
         {
             InitializeComponent();
             Thread t = new Thread(UpdateToNewest);
-            // The worker sets the window's controls, so it starts once the window exists.
-            this.Load += delegate { t.Start(); };
+            // The worker sets the window's controls, so it starts once the window is shown and its
+            // handle exists (under Mono, Load comes before the handle).
+            this.Shown += delegate { t.Start(); };
         }
 
 
@@ -49,7 +50,17 @@ namespace Sylavel.Update
                 return;
             }
             string msg = null;
-            if (!IsNeedUpdate(out msg))
+            bool needUpdate;
+            try
+            {
+                needUpdate = IsNeedUpdate(out msg);
+            }
+            catch (Exception)
+            {
+                SetUpdateLab("抱歉,更新发生错误", UpdateState.error);
+                return;
+            }
+            if (!needUpdate)
             {
                 SetUpdateLab(msg, UpdateState.noupdate);
                 return;
@@ -85,7 +96,8 @@ namespace Sylavel.Update
                 _updateXmlPath = xmlELe.SelectSingleNode("UpdateURL").InnerText;
                 _nowVersion = xmlELe.SelectSingleNode("Version").InnerText;
                 _mainAppName = xmlELe.SelectSingleNode("AppName").InnerText;
-                _downLoadSaveFileName = string.IsNullOrEmpty(xmlELe.SelectSingleNode("TempFile").InnerText) ? _downLoadSaveFileName : xmlELe.SelectSingleNode("TempFile").InnerText;
+                XmlNode tempFile = xmlELe.SelectSingleNode("TempFile");
+                _downLoadSaveFileName = tempFile == null || string.IsNullOrEmpty(tempFile.InnerText) ? _downLoadSaveFileName : tempFile.InnerText;
 
                 result = InitResult.success;
             }
@@ -103,7 +115,10 @@ namespace Sylavel.Update
             _xmlDoc = new XmlDocument();
             _xmlDoc.XmlResolver = null;
 
-            _xmlDoc.LoadXml(new WebClient().DownloadString(_updateXmlPath));
+            using (WebClient webClient = new WebClient())
+            {
+                _xmlDoc.LoadXml(webClient.DownloadString(_updateXmlPath));
+            }
 
             XmlElement rootElement = _xmlDoc.DocumentElement;
 
@@ -198,7 +213,11 @@ namespace Sylavel.Update
                 SetUpdateLab(string.Format("替换文件时出错：{0}",ex.ToString()),UpdateState.error);
                 return;
             }
-            SaveLocalXml();
+            if (!SaveLocalXml())
+            {
+                SetUpdateLab(string.Format("保存{0}时出错", _localXmlName), UpdateState.error);
+                return;
+            }
             System.Threading.Thread.Sleep(500);
             SetUpdateLab("正在重启程序", UpdateState.startmain);
             SetUpdateLab("更新完成", UpdateState.success);
@@ -206,7 +225,7 @@ namespace Sylavel.Update
             OpreateMainForm(false);
         }
 
-        private void SaveLocalXml()
+        private bool SaveLocalXml()
         {
             _xmlDoc = new XmlDataDocument();
 
@@ -218,7 +237,10 @@ namespace Sylavel.Update
                 _xmlDoc.Save(AppDomain.CurrentDomain.BaseDirectory + _localXmlName);
             }
             catch (Exception)
-            { }
+            {
+                return false;
+            }
+            return true;
         }
 
         #region 辅助方法
@@ -275,7 +297,10 @@ namespace Sylavel.Update
                 this.Height = height;
                 if (!string.IsNullOrEmpty(resName))
                 {
+                    Image oldImage = picBoxState.Image;
                     picBoxState.Image = Image.FromStream(System.Reflection.Assembly.GetExecutingAssembly().GetManifestResourceStream(resName));
+                    if (oldImage != null)
+                        oldImage.Dispose();
                 }
             }
         }
@@ -322,7 +347,12 @@ namespace Sylavel.Update
                     {
                         process.Kill();
                     }
+                    process.Dispose();
                 }
+            }
+            else if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new OpreateMainFormDelegate(OpreateMainForm), new object[] { IsClose });
             }
             else
             {
