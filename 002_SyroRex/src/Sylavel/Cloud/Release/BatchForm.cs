@@ -21,8 +21,6 @@ namespace Sylavel.Cloud.Release {
             w.Timeout = 120000;
             ws.Timeout = 120000;
             InitializeComponent();
-            // AddInfo writes to the list view, label and buttons from a worker thread; this turns
-            // off the cross-thread check for those writes.
             Control.CheckForIllegalCrossThreadCalls = false;
         }
         /// <summary>
@@ -40,9 +38,8 @@ namespace Sylavel.Cloud.Release {
                 for (int i = 0; i < vOpenFile.FileNames.Length; i++) {
                     FileInfo vFile = new FileInfo(vOpenFile.FileNames[i]);
                     int vFileSize = Convert.ToInt32(Math.Round(Convert.ToDecimal(vFile.Length) / 1024, 2));
-                    // Same KB rounding as BannerForm. A file rounding to exactly 1024 passes here,
-                    // while AddInfo uploads only below 1024.
-                    if (vFileSize > 1024)
+                    // Same KB rounding as BannerForm: AddInfo uploads only below 1024.
+                    if (vFileSize >= 1024)
                         MessageBox.Show("第" + vOpenFile.FileNames[i] + "文件大小大于10M，请重新选择！", "提示");
                     else if (listViewImage.Items.Count < 40) {
                         // The row number also names the server file in AddInfo, so row n is stored
@@ -87,12 +84,16 @@ namespace Sylavel.Cloud.Release {
         }
 
         public void StopThread() {
+            // AddInfo calls this from the worker as its last step: the buttons are enabled on the
+            // window's own thread.
+            if (Thread.CurrentThread == vThread) {
+                BeginInvoke(new MethodInvoker(() => Init(true)));
+                return;
+            }
             try {
                 // Waits until the worker has started.
                 while (!vThread.IsAlive)
                     Thread.Sleep(100);
-                // AddInfo calls this from the worker itself, so Abort ends the calling thread and
-                // the catch below re-enables the buttons.
                 vThread.Abort();
                 vThread.Join();
                 Thread.Sleep(1000);
@@ -114,20 +115,29 @@ namespace Sylavel.Cloud.Release {
             Btn_Upload.Enabled = IsEnabled;
         }
         /// <summary>
+        /// Runs on the window's own thread and returns what it read there (the worker's view of the controls).
+        /// </summary>
+        T OnWindow<T>(Func<T> read) {
+            return (T)Invoke(read);
+        }
+
+        /// <summary>
         /// 更新进度条
         /// </summary>
         public void AddInfo() {
             try {
 
-                for (int i = 0; i < listViewImage.Items.Count; i++) {
+                for (int i = 0; i < OnWindow(() => listViewImage.Items.Count); i++) {
                     // Rows already marked 已上传 are skipped, so a later pass sends only failed or
                     // new rows.
-                    if (listViewImage.Items[i].SubItems[2].Text != "已上传") {
-                        listViewImage.EnsureVisible(i);
-                        listViewImage.Items[i].Selected = true;
-                        lblLoad.Text = "正在上传第" + (i + 1).ToString() + "/" + listViewImage.Items.Count;
+                    if (OnWindow(() => listViewImage.Items[i].SubItems[2].Text) != "已上传") {
+                        string vFilePath = OnWindow(() => {
+                            listViewImage.EnsureVisible(i);
+                            listViewImage.Items[i].Selected = true;
+                            lblLoad.Text = "正在上传第" + (i + 1).ToString() + "/" + listViewImage.Items.Count;
+                            return listViewImage.Items[i].SubItems[1].Text;
+                        });
                         Thread.Sleep(1000);
-                        string vFilePath = listViewImage.Items[i].SubItems[1].Text;
                         FileInfo vFile = new FileInfo(vFilePath);
                         int vFileSize = Convert.ToInt32(Math.Round(Convert.ToDecimal(vFile.Length) / 1024, 2));
                         if (vFileSize < 1024) {
@@ -145,9 +155,9 @@ namespace Sylavel.Cloud.Release {
                                 // then updated with the row number passed as a string.
                                 if (ret == "OK") {
                                     int retCount = w.updateClassByIsImage(int.Parse(vCateId), (i + 1).ToString());
-                                    listViewImage.Items[i].SubItems[2].Text = "已上传";
+                                    OnWindow(() => listViewImage.Items[i].SubItems[2].Text = "已上传");
                                 } else {
-                                    listViewImage.Items[i].SubItems[2].Text = "上传失败";
+                                    OnWindow(() => listViewImage.Items[i].SubItems[2].Text = "上传失败");
                                 }
                             } finally {
                                 if (vToServer != null)
@@ -158,12 +168,14 @@ namespace Sylavel.Cloud.Release {
                     }
                 }
 
-            } catch {
-                // Any exception restarts the pass from the first row, relying on the status check
-                // to skip finished rows.
-                AddInfo();
+            } catch (Exception ex) {
+                // An error (the service unreachable, a file gone) ends the pass and is shown; rows
+                // already marked 已上传 are skipped when the user uploads again.
+                OnWindow(() => MessageBox.Show(string.Format("上传失败，原因：{0}", ex.Message), "提示"));
+                StopThread();
+                return;
             }
-            MessageBox.Show("文件全部上传成功！", "提示");
+            OnWindow(() => MessageBox.Show("文件全部上传成功！", "提示"));
             StopThread();
         }
 
