@@ -81,11 +81,19 @@ namespace Tests
         }
 
         [Fact]
-        public void WithoutACategoryAddingShowsTheMessage()
+        public void WithoutACategoryAddingShowsTheMessageAndShowingAllListsNothing()
         {
-            var seen = WithContent("fresh", Click("BtnAdd"), () => true);
+            var seen = WithContent("fresh", Click("BtnAdd"), () => { Ui.Get<Button>(content, "Btnupdate").PerformClick(); return List.Items.Count == 0; });
             Assert.Contains("提示|你还没有添加分类", seen);
             Assert.Null(Ui.Open<EditorForm>());
+        }
+
+        /// <summary>Selects a row and double-clicks it, as the list's handler gets it.</summary>
+        static void DoubleClick(int row)
+        {
+            List.Items[row].Selected = true;
+            typeof(ContentForm).GetMethod("listViewContent_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(content, new object[] { List, new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0) });
         }
 
         [Fact]
@@ -95,9 +103,7 @@ namespace Tests
             var seen = WithContent("demo", () =>
             {
                 listed = Column(2)[1];
-                List.Items[1].Selected = true;
-                content.BeginInvoke(new MethodInvoker(() => typeof(ContentForm).GetMethod("listViewContent_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(content, new object[] { List, new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0) })));
+                content.BeginInvoke(new MethodInvoker(() => DoubleClick(1)));
                 return true;
             }, InEditor(editor =>
             {
@@ -127,7 +133,7 @@ namespace Tests
                     status = Column(3);
                     names = Column(2).Select(Path.GetFileName).ToArray();
                     return true;
-                });
+                }, () => { DoubleClick(1); return Ui.Open<EditorForm>() == null; });
             Assert.Equal(new[] { "299.txt", "300.txt", "3000.txt", "3001.txt" }, names);
             Assert.Equal(new[] { "导入失败", "导入成功", "导入成功", "导入失败" }, status);
             Assert.Equal(2, seen.Count(m => m.Contains("文件太大，文章大于3000位或过短，少于300位")));

@@ -16,11 +16,12 @@ namespace SyroRex.Common
             {
                 // File.Create truncates an existing file. Missing folders in the path make this
                 // fail and return false.
-                FileStream fs = File.Create(path);
-                Byte[] info = new UTF8Encoding(true).GetBytes(cent);
-                fs.Write(info, 0, info.Length);
-                fs.Flush();
-                fs.Close();
+                using (FileStream fs = File.Create(path))
+                {
+                    Byte[] info = new UTF8Encoding(true).GetBytes(cent);
+                    fs.Write(info, 0, info.Length);
+                    fs.Flush();
+                }
                 return true;
             }
             catch (Exception E)
@@ -51,9 +52,8 @@ namespace SyroRex.Common
             }
             catch (Exception E)
             {
-                // Any read error returns this literal text, which cannot be told apart from a file
-                // containing it.
-                return "Nothing...";
+                // Any read error returns null, which no file's text can be.
+                return null;
             }
         }
  

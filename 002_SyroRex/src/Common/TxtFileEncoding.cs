@@ -41,9 +41,8 @@ namespace SyroRex.Common
         public static System.Text.Encoding GetEncoding(string fileName,
                                System.Text.Encoding defaultEncoding)
         {
-            // Opens the existing file and throws if it is missing. FileMode.Open with no
-            // FileAccess argument asks for read/write access.
-            FileStream fs = new FileStream(fileName, FileMode.Open);
+            // Opens the existing file for reading and throws if it is missing.
+            FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read);
             System.Text.Encoding targetEncoding = GetEncoding(fs, defaultEncoding);
             fs.Close();
             return targetEncoding;
@@ -68,9 +67,7 @@ namespace SyroRex.Common
                 byte byte3 = 0;
                 byte byte4 = 0;
                 //保存当前Seek位置
-                long origPos = stream.Seek(0, SeekOrigin.Begin);
-                // Seek(0) returns 0, so origPos is always 0 and the stream ends up at its start
-                // after the check.
+                long origPos = stream.Seek(0, SeekOrigin.Current);
                 stream.Seek(0, SeekOrigin.Begin);
 
                 int nByte = stream.ReadByte();
@@ -114,21 +111,19 @@ namespace SyroRex.Common
         public static System.Text.Encoding GetEncoding(System.IO.Stream fs)
         {
             // These arrays only document the patterns. The checks below compare bytes inline.
-            byte[] Unicode = new byte[] { 0xFF, 0xFE, 0x41 };
-            byte[] UnicodeBIG = new byte[] { 0xFE, 0xFF, 0x00 };
+            byte[] Unicode = new byte[] { 0xFF, 0xFE };
+            byte[] UnicodeBIG = new byte[] { 0xFE, 0xFF };
             byte[] UTF8 = new byte[] { 0xEF, 0xBB, 0xBF }; //带BOM 
             System.Text.Encoding targetEncoding = Encoding.Default;
             // Reads from the stream's current position, so callers must position it at the start
             // for the mark check to work.
             BinaryReader r = new System.IO.BinaryReader(fs, System.Text.Encoding.Default);
             byte[] ss = r.ReadBytes(4);
-            // Unlike the FileStream overload, a mark only counts with a fixed third byte: 00 for
-            // big-endian, 41 for little-endian.
-            if (ss.Length >= 3 && ss[0] == 0xFE && ss[1] == 0xFF && ss[2] == 0x00)
+            if (ss.Length >= 2 && ss[0] == 0xFE && ss[1] == 0xFF)
             {
                 targetEncoding = System.Text.Encoding.BigEndianUnicode;
             }
-            else if (ss.Length >= 3 && ss[0] == 0xFF && ss[1] == 0xFE && ss[2] == 0x41)
+            else if (ss.Length >= 2 && ss[0] == 0xFF && ss[1] == 0xFE)
             {
                 targetEncoding = System.Text.Encoding.Unicode;
             }
@@ -138,10 +133,11 @@ namespace SyroRex.Common
             }
             else
             {
-                // With no mark, everything after the four bytes already read is tested as UTF-8.
-                // If the length does not fit in an int, num stays 0.
+                // With no mark, the data is tested as UTF-8 from its first byte, the four bytes
+                // already read included. If the length does not fit in an int, num stays 0.
                 int num;
                 int.TryParse(fs.Length.ToString(), out num);
+                fs.Seek(-ss.Length, SeekOrigin.Current);
                 ss = r.ReadBytes(num);
                 if (IsUTF8Bytes(ss))
                     targetEncoding = System.Text.Encoding.UTF8;
@@ -187,11 +183,10 @@ namespace SyroRex.Common
                     charByteCounter--;
                 }
             }
-            // Input that ends in the middle of a multibyte character throws instead of returning
-            // false.
+            // Input that ends in the middle of a multibyte character is not UTF-8.
             if (charByteCounter > 1)
             {
-                throw new Exception("非预期的byte格式");
+                return false;
             }
             return true;
 

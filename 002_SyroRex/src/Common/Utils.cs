@@ -140,6 +140,7 @@ namespace SyroRex.Common
                 {
                     arr.Add(sr.ReadLine());
                 }
+                sr.Close();
                 arr = arr.DelNull();
                 // Each area tag gets one file line, and the lines are reused from the start when
                 // there are more tags than lines. Example: 5 tags and 2 lines give lines
@@ -189,6 +190,7 @@ namespace SyroRex.Common
                 {
                     arr.Add(sr.ReadLine());
                 }
+                sr.Close();
                 arr = arr.DelNull();
                 for (int i = 0; i < arr.Count; i++)
                 {
@@ -246,6 +248,7 @@ namespace SyroRex.Common
                 // must all exist, or the StreamReader throws.
                 System.IO.StreamReader sr = new System.IO.StreamReader(vPath.Replace(@"\", i + @"\"));
                 string fileContent = sr.ReadToEnd();
+                sr.Close();
                 vListView.Items.Add(new ListViewItem(new string[] { i.ToString(), fileContent }));
             }
         }
@@ -620,9 +623,9 @@ namespace SyroRex.Common
 
         public static string GetOrderNumber()
         {
-            // hh is the 12-hour clock and ff is hundredths of a second, so 2:00 and 14:00 give the
-            // same digits. With the 2 random digits the number is 16 characters long.
-            string nString = DateTime.Now.ToString("yyMMddhhmmssff");
+            // HH is the 24-hour clock and ff is hundredths of a second. With the 2 random digits
+            // the number is 16 characters long.
+            string nString = DateTime.Now.ToString("yyMMddHHmmssff");
             return nString + Number(2, true);
         }
 
@@ -996,11 +999,11 @@ namespace SyroRex.Common
                 System.Threading.Thread.Sleep(8000);
                 if (System.IO.File.Exists(flv_img_p))
                 {
-                    return false;
+                    return true;
                 }
                 else
                 {
-                    return true;
+                    return false;
                 }
 
             }

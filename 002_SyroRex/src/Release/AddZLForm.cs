@@ -192,6 +192,7 @@ namespace SyroRex.Release
                 address = txtAddress.Text.ToString(),
                 detail = txtdetails.Text.ToString(),
                 sex = sex,
+                keyword = Program.vMember.keyword,
             };
             WebService webser = new WebService();
             // This call blocks the UI thread until the server replies.

@@ -36,7 +36,7 @@ namespace SyroRex.Release {
                     // The server name always ends in .png whatever the chosen extension, and
                     // matches the paths the PictureBoxes load.
                     string vServerFilePath = "Upload/Images/" + Program.vMember.id + "/" + vFileName + ".png";
-                    FileStream vToServer = new FileStream(vOpenFile.FileName, FileMode.Open);
+                    FileStream vToServer = new FileStream(vOpenFile.FileName, FileMode.Open, FileAccess.Read);
                     try {
                         byte[] vByteArray = new byte[vToServer.Length];
                         vToServer.Read(vByteArray, 0, vByteArray.Length);

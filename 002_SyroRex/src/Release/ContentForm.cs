@@ -69,14 +69,15 @@ namespace SyroRex.Release
             if (vSid != "")
             {
 
-                listViewContent.Items[Convert.ToInt32(vSid)].SubItems[1].Text = vContent;
+                listViewContent.Items[Convert.ToInt32(vSid)].SubItems[2].Text = vContent;
             }
             else
             {
                 if (vContent != "")
                 {
 
-                    listViewContent.Items.Add(new ListViewItem(new string[] { vCate, vContent }));
+                    // Cells as Bind lays them out: first cell, context_id (not known yet), content.
+                    listViewContent.Items.Add(new ListViewItem(new string[] { vCate, "", vContent }));
                     listViewContent.EnsureVisible(listViewContent.Items.Count - 1);
                     listViewContent.Items[listViewContent.Items.Count - 1].Selected = true;
 
@@ -166,7 +167,9 @@ namespace SyroRex.Release
         /// </summary>
         private void listViewContent_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            if (listViewContent.SelectedItems.Count == 0) return;
+            // Only rows that carry a context_id in column 1 open: an import row holds its text there.
+            int contextId;
+            if (listViewContent.SelectedItems.Count == 0 || !int.TryParse(listViewContent.SelectedItems[0].SubItems[1].Text, out contextId)) return;
 
             Tag = CBox_Cate.Text + "|" + CBox_Cate.SelectedValue.ToString(); ;
             EditorForm _form = new EditorForm();
@@ -176,8 +179,8 @@ namespace SyroRex.Release
                 _form.b = true;
 
             }
-            // Column 1 holds the context_id, which is parsed as an integer to fetch the full text.
-            dt_article_content _adt = w.GetContextById(int.Parse(listViewContent.SelectedItems[0].SubItems[1].Text));
+            // Column 1 holds the context_id, which fetches the full text.
+            dt_article_content _adt = w.GetContextById(contextId);
             _form._ETid = listViewContent.SelectedItems[0].SubItems[1].Text;
             _form._Editor = _adt.content;
             // The row index is handed to the editor so GetContent can update the same row later.
@@ -203,7 +206,9 @@ namespace SyroRex.Release
         {
             // Restores the content column width that an import narrows to 250.
             listViewContent.Columns[2].Width = 300;
-            Bind1(CBox_Cate.SelectedValue.ToString());
+            // With no category there is nothing to list.
+            if (CBox_Cate.SelectedValue != null)
+                Bind1(CBox_Cate.SelectedValue.ToString());
 
         }
 
@@ -271,6 +276,7 @@ namespace SyroRex.Release
                         // through garbled.
                         StreamReader sr = new StreamReader(filename, System.Text.Encoding.GetEncoding("GBK"));
                         string strfilecontent = sr.ReadToEnd();
+                        sr.Close();
                         // Both bounds are inclusive: a 300- or 3000-character file is accepted,
                         // while 299 or 3001 is rejected and listed as a failed row.
                         if (strfilecontent.Length < 300 || strfilecontent.Length > 3000)

@@ -145,7 +145,7 @@ namespace Sylavel.Cloud.Release {
                             // from the same row reuses that name.
                             string vServerFilePath = "Upload/Images/" + Program.vMember.id + "/" + vCateId + "/"
                                   + (i + 1) + ".png";
-                            FileStream vToServer = new FileStream(vFilePath, FileMode.Open);
+                            FileStream vToServer = new FileStream(vFilePath, FileMode.Open, FileAccess.Read);
                             try {
                                 byte[] vByteArray = new byte[vToServer.Length];
                                 int vReadLength = vToServer.Read(vByteArray, 0, vByteArray.Length);
