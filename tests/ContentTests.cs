@@ -63,18 +63,24 @@ namespace Tests
         }
 
         [Fact]
-        public void AnArticleOf300CharactersIsPublishedAndListedAfterRefresh()
+        public void AnArticleOf300CharactersIsPublishedWithoutItsLinksAndListedAfterRefresh()
         {
-            string text = new string('文', 300);
+            string text = Guid.NewGuid() + new string('文', 300);
+            // A link and another tag starting with a, then the promo sentence that becomes the QR block.
+            string sent = text + "<a href=\"http://link.example/\">链接</a><abbr>缩写</abbr>大家可以点击 http://promo.example/?p=10314 ，来免费获取视频处理软件，" +
+                "或者保存上面的图片到手机相册，发送给微信好友扫描下面二维码，免费获取视频处理软件。<p>&nbsp;</p>";
             bool shortDisabled = false;
+            string listed = null;
             var seen = WithContent("demo", Click("BtnAdd"), InEditor(editor =>
             {
-                editor.RequestContent(text.Substring(1));
+                editor.RequestContent(text.Substring(40));
                 shortDisabled = !Ui.Get<Button>(editor, "Btn_Release").Enabled;
-                editor.RequestContent(text);
+                editor.RequestContent(sent);
                 Ui.Click(Ui.Get<Button>(editor, "Btn_Release"));
                 return true;
-            }), () => Ui.Open<EditorForm>() == null, Click("Btnupdate"), () => Column(2).Contains(text));
+            }), () => Ui.Open<EditorForm>() == null, Click("Btnupdate"), () => (listed = Column(2).FirstOrDefault(c => c.StartsWith(text))) != null);
+            Assert.StartsWith(text + "链接<abbr>缩写</abbr><p align=\"center\" contenteditable=\"false\"><img ", listed);
+            Assert.EndsWith("发送给微信好友扫描下面二维码，免费获取视频处理软件。", listed);
             Assert.True(shortDisabled);
             Assert.Contains("云推广|确认发布文章？", seen);
             Assert.Contains("提示|发布成功！", seen);

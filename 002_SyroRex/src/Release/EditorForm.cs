@@ -107,13 +107,14 @@ namespace SyroRex.Release
             if (string.IsNullOrEmpty(Htmlstring)) return "";
 
             ////删除所有开始A标签
-            Htmlstring = Regex.Replace(Htmlstring, @"<A[^>]+", "", RegexOptions.IgnoreCase);
+            Htmlstring = Regex.Replace(Htmlstring, @"<A(\s[^>]*)?>", "", RegexOptions.IgnoreCase);
             //删除所有结束A标签
-            Htmlstring = Regex.Replace(Htmlstring, @"</A", "", RegexOptions.IgnoreCase);
-            ////删除所有空格符<p>&nbsp;</p>
-            Htmlstring = Htmlstring.Replace("&nbsp;", "").Replace("<p></p>", "").Replace("<p>&nbsp;</p>", "").
+            Htmlstring = Regex.Replace(Htmlstring, @"</A\s*>", "", RegexOptions.IgnoreCase);
+            ////删除所有空格符<p>&nbsp;</p>, after the promo sentence (which ends in one) is replaced
+            Htmlstring = Htmlstring.
                 Replace("大家可以点击 http://promo.example/?p=10314 ，来免费获取视频处理软件，或者保存上面的图片到手机相册，发送给微信好友扫描下面二维码，免费获取视频处理软件。<p>&nbsp", @"<p align=""center"" contenteditable=""false""><img style=""display: block; margin-left: auto; margin-right: auto;"" src=""http://app.promo.example/AppInfo_GXP/QRcode.png"" alt="""" width=""199"" height=""199""></p><p align=""center"" contenteditable=""false"">大家可以保存上面的图片到手机相册，发送给微信好友扫描下面二维码，免费获取视频处理软件。<p>&nbsp").
-                Replace("大家可以点击 http://promo.example/?p=10314 ，来免费获取视频处理软件，或者保存上面的图片到手机相册，发送给微信好友扫描下面二维码，免费获取视频处理软件。<p>&nbsp", "");
+                Replace("大家可以点击 http://promo.example/?p=10314 ，来免费获取视频处理软件，或者保存上面的图片到手机相册，发送给微信好友扫描下面二维码，免费获取视频处理软件。<p>&nbsp", "").
+                Replace("&nbsp;", "").Replace("<p></p>", "").Replace("<p>&nbsp;</p>", "");
             return Htmlstring;
         }
 
