@@ -102,6 +102,22 @@ namespace Tests
         }
 
         [Fact]
+        public void TheTrayMenuRestoresTheMinimizedWindowAndExitsTheProgram()
+        {
+            MainForm main = null;
+            bool restored = false;
+            Start(SignIn("demo", "demo123"), () => (main = Ui.Open<MainForm>()) != null && main.Visible, () =>
+            {
+                main.WindowState = FormWindowState.Minimized;
+                ((ToolStripItem)Ui.Field(main, "MainMenuShow")).PerformClick();
+                restored = main.WindowState == FormWindowState.Normal;
+                ((ToolStripItem)Ui.Field(main, "MainMenuExit")).PerformClick();
+                return true;
+            }, () => !main.Visible);
+            Assert.True(restored);
+        }
+
+        [Fact]
         public void AMemberWithoutCreditsHasThePublishMenusLockedAndIsTold()
         {
             MainForm main = null;

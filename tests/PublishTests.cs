@@ -109,6 +109,8 @@ namespace Tests
             int queued = -1;
             ClientStartTests.Open<MainForm>("poster", null, null, () =>
             {
+                // A long company name makes the window title longer than a tray tip may be.
+                ((SyroRex.newsoft.UserModel)Ui.Field(Program, "vMember")).company_name = new string('公', 60);
                 GyZhForm gy = new GyZhForm();
                 gy.MdiParent = Ui.Open<MainForm>();
                 gy.list = new List<string> { a + "※Demo City", b + "※Demo Town" };
@@ -119,7 +121,8 @@ namespace Tests
                 gy.Show();
                 queued = Queued("tb_gy_title");
                 return true;
-            }, Post(Ui.Open<GyZhForm>), Posted(Ui.Open<GyZhForm>, "发布成功", "发布成功"));
+            }, Post(Ui.Open<GyZhForm>), Posted(Ui.Open<GyZhForm>, "发布成功", "发布成功"),
+                () => ((NotifyIcon)Ui.Field(Ui.Open<MainForm>(), "NotifyIconForm")).BalloonTipText != "");
             Assert.Equal(2, queued);
             Assert.Equal(0, Queued("tb_gy_title"));
         }

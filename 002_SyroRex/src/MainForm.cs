@@ -425,12 +425,14 @@ namespace SyroRex
             this.MainMenuShow.Name = Protection.StringTable.Get(6984);
             this.MainMenuShow.Size = new Size(100, 22);
             this.MainMenuShow.Text = Protection.StringTable.Get(7012);
+            this.MainMenuShow.Click += new EventHandler(this.MainMenuShow_Click);
             //
             // MainMenuExit
             //
             this.MainMenuExit.Name = Protection.StringTable.Get(7020);
             this.MainMenuExit.Size = new Size(100, 22);
             this.MainMenuExit.Text = Protection.StringTable.Get(7048);
+            this.MainMenuExit.Click += new EventHandler(this.MainMenuExit_Click);
             //
             // statusStrip1
             //
@@ -602,9 +604,10 @@ namespace SyroRex
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetNotifIconForm(string vTitle)
         {
-            // NotifyIcon.Text accepts at most 63 characters on .NET Framework and throws
-            // ArgumentException when longer, so a long form title plus this suffix fails here.
-            NotifyIconForm.Text = Text + Protection.StringTable.Get(4498);
+            // NotifyIcon.Text accepts at most 63 characters and throws ArgumentException when
+            // longer, so a long form title plus this suffix is cut there.
+            string vTip = Text + Protection.StringTable.Get(4498);
+            NotifyIconForm.Text = vTip.Length > 63 ? vTip.Substring(0, 63) : vTip;
             NotifyIconForm.BalloonTipIcon = ToolTipIcon.Info;
             // The icon is made visible again before the balloon is shown, because a balloon needs
             // a visible icon.
@@ -694,6 +697,24 @@ namespace SyroRex
 
 
         #region 菜单事件
+
+        /// <summary>
+        /// 托盘菜单：显示主窗口
+        /// </summary>
+        private void MainMenuShow_Click(object sender, EventArgs e)
+        {
+            Show();
+            WindowState = FormWindowState.Normal;
+            Activate();
+        }
+
+        /// <summary>
+        /// 托盘菜单：退出程序
+        /// </summary>
+        private void MainMenuExit_Click(object sender, EventArgs e)
+        {
+            Application.Exit();
+        }
 
         /// <summary>
         /// 案例
