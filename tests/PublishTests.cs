@@ -67,6 +67,24 @@ namespace Tests
             return () => States(window()).SequenceEqual(final) && ((ToolStripItem)Ui.Field(Ui.Open<MainForm>(), "Tss_Golds")).Text.EndsWith("7");
         }
 
+        /// <summary>
+        /// Steps that reload (shuffle) the window's list, post until one row shows done, and stop;
+        /// posted gets the titles of the rows marked done.
+        /// </summary>
+        static Func<bool>[] ReloadPostOneAndStop(Func<Form> window, string done, List<string> posted)
+        {
+            Func<string, Func<bool>> click = name => () => { if (window() == null) return false; Ui.Click(Ui.Get<Button>(window(), name)); return true; };
+            return new[]
+            {
+                click("btnDl"), click("Btn_Add"), () => States(window()).Contains(done), click("Btn_Stop"),
+                () => Ui.Get<Button>(window(), "Btn_Add").Enabled, () =>
+                {
+                    posted.AddRange(Ui.Get<ListView>(window(), "listViewTitle").Items.Cast<ListViewItem>().Where(i => i.SubItems[1].Text == done).Select(i => i.SubItems[2].Text));
+                    return true;
+                },
+            };
+        }
+
         static string Unique(string name)
         {
             return name + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -100,6 +118,35 @@ namespace Tests
             ClientStartTests.Open<MainForm>("poster", null, null, Add<AddCPForm>("GetCPMainStatus", a, a),
                 Post(Ui.Open<CpZhForm>), Posted(Ui.Open<CpZhForm>, "成功", "已有"));
             Assert.Equal(0, Queued("tb_title"));
+        }
+
+        [Fact]
+        public void AfterAReloadAndAStopCpZhFormsQueueHoldsJustTheTitlesNotPosted()
+        {
+            string[] titles = Enumerable.Range(1, 6).Select(i => Unique("Reloaded " + i)).ToArray();
+            List<string> posted = new List<string>();
+            ClientStartTests.Open<MainForm>("poster", null, null, new[] { Add<AddCPForm>("GetCPMainStatus", titles) }
+                .Concat(ReloadPostOneAndStop(Ui.Open<CpZhForm>, "成功", posted)).ToArray());
+            Assert.NotEmpty(posted);
+            Assert.Equal(titles.Length - posted.Count, Queued("tb_title"));
+            foreach (string title in posted)
+                Assert.Equal(0, Ui.Db("SELECT COUNT(*) FROM tb_title WHERE uid = @id AND title = @text", 4, title));
+        }
+
+        [Fact]
+        public void AfterAReloadAndAStopGyZhFormsQueueHoldsJustTheEntriesNotPosted()
+        {
+            List<string> entries = Enumerable.Range(1, 6).Select(i => Unique("Reloaded supply " + i) + "※Demo City").ToList();
+            List<string> posted = new List<string>();
+            ClientStartTests.Open<MainForm>("poster", null, null, new Func<bool>[] { () =>
+            {
+                new GyZhForm { MdiParent = Ui.Open<MainForm>(), list = entries, price = "10", cid = "1", kid = "9" }.Show();
+                return true;
+            } }.Concat(ReloadPostOneAndStop(Ui.Open<GyZhForm>, "发布成功", posted)).ToArray());
+            Assert.NotEmpty(posted);
+            Assert.Equal(entries.Count - posted.Count, Queued("tb_gy_title"));
+            foreach (string title in posted)
+                Assert.Equal(0, Ui.Db("SELECT COUNT(*) FROM tb_gy_title WHERE uid = @id AND title = @text", 4, title));
         }
 
         [Fact]

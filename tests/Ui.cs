@@ -183,8 +183,8 @@ namespace Tests
             t.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).SetValue(owner is Type ? null : owner, value);
         }
 
-        /// <summary>Runs one SQL statement on the client's data.db beside the tests; @id is the member.</summary>
-        public static int Db(string sql, int id)
+        /// <summary>Runs one SQL statement on the client's data.db beside the tests; @id is the member, @text a value.</summary>
+        public static int Db(string sql, int id, string text = null)
         {
             using (System.Data.SQLite.SQLiteConnection c = new System.Data.SQLite.SQLiteConnection("data source=" + Path.Combine(Dir, "data.db")))
             {
@@ -192,6 +192,7 @@ namespace Tests
                 System.Data.SQLite.SQLiteCommand cmd = c.CreateCommand();
                 cmd.CommandText = sql;
                 cmd.Parameters.AddWithValue("@id", id);
+                cmd.Parameters.AddWithValue("@text", text);
                 return Convert.ToInt32(cmd.ExecuteScalar());
             }
         }

@@ -74,7 +74,8 @@ namespace SyroRex.Release
                             Utils.AddFieldToTable("tb_title", "price");
                         }
                         // Every row is inserted in one transaction. If any insert throws, the
-                        // rollback leaves the queue empty rather than half filled.
+                        // rollback leaves the queue empty rather than half filled, and the error
+                        // is logged and shown.
                         DbTransaction ts = con.BeginTransaction();
                         try
                         {
@@ -102,9 +103,11 @@ namespace SyroRex.Release
                             }
                             ts.Commit();
                         }
-                        catch
+                        catch (Exception ex)
                         {
                             ts.Rollback();
+                            Utils.AddLog("保存发布列表失败！原因：", ex.ToString());
+                            MessageBox.Show(string.Format("保存发布列表失败，本批次不能续发，失败原因：{0}", ex.Message), "提示");
                         }
                         finally
                         {
@@ -198,7 +201,10 @@ namespace SyroRex.Release
                         {
                             ret = w.AddTitle(model);//调用接口发布信息
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            Utils.AddLog("发布信息失败！原因：", ex.ToString());
+                        }
                         // A positive result means the post was accepted. -2 means the server
                         // already has the title. Any other value, including -1 left by a thrown
                         // call, resets the row to blank so a later run retries it.
@@ -271,17 +277,24 @@ namespace SyroRex.Release
         {
             try
             {
+                // The worker calls this as its last step: the buttons are reset on the window's
+                // own thread (which may be waiting in Join below), and the worker just ends.
+                if (Thread.CurrentThread == vThread)
+                {
+                    BeginInvoke(new MethodInvoker(StopThread));
+                    return;
+                }
                 if (vThread != null && vThread.IsAlive)
                 {
                     // Join waits for the worker to end before the buttons are re-enabled.
                     vThread.Abort();
                     vThread.Join();
                     System.Threading.Thread.Sleep(1000);
-                    Btn_Add.Enabled = true;
-                    Btn_Stop.Enabled = false;
-                    btnDl.Enabled = true;
-                    Init(true);
                 }
+                Btn_Add.Enabled = true;
+                Btn_Stop.Enabled = false;
+                btnDl.Enabled = true;
+                Init(true);
             }
             catch (Exception ex)
             {
@@ -317,16 +330,17 @@ namespace SyroRex.Release
         private void btnDl_Click(object sender, EventArgs e)
         {
             listViewTitle.Items.Clear();
-            List<string> ListT = new List<string>();
-            // Reloading shuffles only the list view. The rows queued in tb_title keep their
-            // original tid order, so a later delete by tid can match a different title than the
-            // one shown.
-            ListT = RandomSortList(list);
+            List<int> ListT = new List<int>();
+            // Reloading shuffles only the list view. Each row keeps in its first column the tid
+            // its entry is queued under in tb_title, so a later delete by tid matches the title
+            // shown.
+            ListT = RandomSortList(Enumerable.Range(1, list.Count).ToList());
             if (list.Count > 0)
             {
                 for (int i = 1; i <= ListT.Count; i++)
                 {
-                    listViewTitle.Items.Add(new ListViewItem(new string[] { i.ToString(), "", ListT[i - 1].Trim().Split('※')[0], ListT[i - 1].Trim().Split('※')[1] }));
+                    string entry = list[ListT[i - 1] - 1];
+                    listViewTitle.Items.Add(new ListViewItem(new string[] { ListT[i - 1].ToString(), "", entry.Trim().Split('※')[0], entry.Trim().Split('※')[1] }));
                 }
             }
         }

@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Web;
 using System.Collections.Generic;
+using System.Linq;
 using SyroRex.Common;
 using SyroRex.newsoft;
 using Sylavel.Json;
@@ -95,7 +96,8 @@ namespace SyroRex.Release
                         }
 
                         // All inserts share one transaction: any failure rolls back the whole
-                        // batch, while the list view keeps the rows it has already added.
+                        // batch, while the list view keeps the rows it has already added; the
+                        // error is logged and shown.
                         var tran = conn.BeginTransaction();
                         bool rolledBack = false;
                         try
@@ -124,10 +126,12 @@ namespace SyroRex.Release
                                 cmd.ExecuteNonQuery();
                             }
                         }
-                        catch
+                        catch (Exception ex)
                         {
                             tran.Rollback();
                             rolledBack = true;
+                            Utils.AddLog("保存发布列表失败！原因：", ex.ToString());
+                            MessageBox.Show(string.Format("保存发布列表失败，本批次不能续发，失败原因：{0}", ex.Message), "提示");
                         }
                         finally
                         {
@@ -213,8 +217,9 @@ namespace SyroRex.Release
                             // row falls through to the last branch and is set back to "未发布".
                             addtitle = w.AddTitle(article);
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            Utils.AddLog("发布信息失败！原因：", ex.ToString());
                         }
                         string fname = listViewTitle.Items[i - 1].SubItems[2].Text;
                         // A positive result is the only success: the row is marked, the daily
@@ -303,6 +308,14 @@ namespace SyroRex.Release
         {
             try
             {
+                // The worker calls this as its last step: the buttons are reset on the window's
+                // own thread (which may be waiting in Join below, or still in StartThread), and
+                // the worker just ends.
+                if (Thread.CurrentThread == vThread)
+                {
+                    BeginInvoke(new MethodInvoker(StopThread));
+                    return;
+                }
                 if (vThread != null && vThread.IsAlive)
                 {
                     // Abort raises ThreadAbortException on the worker; Join waits for it to end
@@ -311,13 +324,12 @@ namespace SyroRex.Release
                     vThread.Join();
 
                     Thread.Sleep(1 * 1000);
-
-
-                    Btn_Add.Enabled = true;
-                    Btn_Stop.Enabled = false;
-                    btnDl.Enabled = true;
-                    Init(true);
                 }
+
+                Btn_Add.Enabled = true;
+                Btn_Stop.Enabled = false;
+                btnDl.Enabled = true;
+                Init(true);
             }
             catch (Exception e)
             {
@@ -365,18 +377,19 @@ namespace SyroRex.Release
 
         private void btnDl_Click(object sender, EventArgs e)
         {
-            // The rows are reshuffled and renumbered only in the view; the stored rows keep their
-            // old list ids.
+            // The rows are reshuffled only in the view; each keeps in column 0 the list id its
+            // stored row has.
             listViewTitle.Items.Clear();
-            List<string> fbright = new List<string>();//写入到分区有权限的数据
-            fbright = this.RandomSortList<string>(list);//先将内容打乱，再将内容显示到窗口中
+            List<int> fbright = new List<int>();//写入到分区有权限的数据
+            fbright = this.RandomSortList<int>(Enumerable.Range(1, list.Count).ToList());//先将内容打乱，再将内容显示到窗口中
 
             // With an empty list the view is just cleared.
             if (list.Count > 0)
             {
                 for (int i = 1; i <= fbright.Count; i++)
                 {
-                    listViewTitle.Items.Add(new ListViewItem((new string[] { i.ToString(), "未发布", fbright[i - 1].Trim().Split('※')[0], fbright[i - 1].Trim().Split('※')[1] })));
+                    string entry = list[fbright[i - 1] - 1];
+                    listViewTitle.Items.Add(new ListViewItem((new string[] { fbright[i - 1].ToString(), "未发布", entry.Trim().Split('※')[0], entry.Trim().Split('※')[1] })));
 
 
 

@@ -6,6 +6,7 @@ namespace SyroRex.Release
     using SyroRex.newsoft;
     using System;
     using System.Collections.Generic;
+    using System.Linq;
     using System.ComponentModel;
     using System.Data;
     using System.Data.SQLite;
@@ -66,19 +67,19 @@ namespace SyroRex.Release
         private void btnDl_Click(object sender, EventArgs e)
         {
             this.listViewTitle.Items.Clear();
-            List<string> list = new List<string>();
-            // Only the displayed order is shuffled. this.list keeps its order, and rows are
-            // renumbered 1..n in the new order.
-            list = this.RandomSortList<string>(this.list);
+            List<int> list = new List<int>();
+            // Only the displayed order is shuffled. this.list keeps its order, and each row keeps
+            // in its first column the record id its entry is stored under.
+            list = this.RandomSortList<int>(Enumerable.Range(1, this.list.Count).ToList());
             if (this.list.Count > 0)
             {
                 for (int i = 1; i <= list.Count; i++)
                 {
-                    string[] items = new string[] { i.ToString(), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x2d2), null, null };
+                    string[] items = new string[] { list[i - 1].ToString(), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x2d2), null, null };
                     // Every entry must contain '※' as "title※area". An entry without it throws
                     // IndexOutOfRangeException on index 1.
-                    items[2] = list[i - 1].Trim().Split(new char[] { '※' })[0];
-                    items[3] = list[i - 1].Trim().Split(new char[] { '※' })[1];
+                    items[2] = this.list[list[i - 1] - 1].Trim().Split(new char[] { '※' })[0];
+                    items[3] = this.list[list[i - 1] - 1].Trim().Split(new char[] { '※' })[1];
                     this.listViewTitle.Items.Add(new ListViewItem(items));
                 }
             }
@@ -266,8 +267,9 @@ namespace SyroRex.Release
                         {
                             result = this.w.AddTitle(t);
                         }
-                        catch
+                        catch (Exception exception)
                         {
+                            SyroRex.Common.Utils.AddLog("发布信息失败！原因：", exception.ToString());
                         }
                         // Any positive result counts as published. The row is counted for the day,
                         // removed from the local queue, and the loop pauses before the next post.
@@ -365,8 +367,13 @@ namespace SyroRex.Release
         {
             try
             {
-                // Nothing changes when no batch thread is running, so pressing Stop while idle
-                // leaves the buttons as they are.
+                // The worker calls this as its last step: the buttons are reset on the window's
+                // own thread (which may be waiting in Join below), and the worker just ends.
+                if (Thread.CurrentThread == this.vThread)
+                {
+                    this.BeginInvoke(new MethodInvoker(this.StopThread));
+                    return;
+                }
                 if ((this.vThread != null) && this.vThread.IsAlive)
                 {
                     // Abort raises ThreadAbortException inside AddInfo. Join then waits until the
@@ -374,11 +381,11 @@ namespace SyroRex.Release
                     this.vThread.Abort();
                     this.vThread.Join();
                     Thread.Sleep(0x3e8);
-                    this.Btn_Add.Enabled = true;
-                    this.Btn_Stop.Enabled = false;
-                    this.btnDl.Enabled = true;
-                    this.Init(true);
                 }
+                this.Btn_Add.Enabled = true;
+                this.Btn_Stop.Enabled = false;
+                this.btnDl.Enabled = true;
+                this.Init(true);
             }
             catch (Exception exception)
             {
@@ -428,7 +435,8 @@ namespace SyroRex.Release
                             SyroRex.Common.Utils.AddFieldToTable(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x130a), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x622));
                         }
                         // All rows are written in one transaction, so a failure leaves none of the
-                        // batch saved and the list view may show rows the table lacks.
+                        // batch saved and the list view may show rows the table lacks; the error
+                        // is logged and shown.
                         SQLiteTransaction transaction = conn.BeginTransaction();
                         try
                         {
@@ -456,9 +464,11 @@ namespace SyroRex.Release
                             // return. The finally block still closes the connection.
                             return;
                         }
-                        catch
+                        catch (Exception exception)
                         {
                             transaction.Rollback();
+                            SyroRex.Common.Utils.AddLog("保存发布列表失败！原因：", exception.ToString());
+                            MessageBox.Show(string.Format("保存发布列表失败，本批次不能续发，失败原因：{0}", exception.Message), "提示");
                         }
                         finally
                         {
