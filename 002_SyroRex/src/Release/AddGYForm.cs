@@ -180,7 +180,7 @@ namespace SyroRex.Release
                 return;
             }
 
-            if (txtZh.Text.IndexOf("[标题]") > 0)
+            if (txtZh.Text.IndexOf("[标题]") >= 0)
             {
                 if (string.IsNullOrEmpty(txtTitle.Text))
                 {
@@ -189,7 +189,7 @@ namespace SyroRex.Release
                 }
             }
 
-            if (txtZh.Text.IndexOf("[簧片]") > 0)
+            if (txtZh.Text.IndexOf("[簧片]") >= 0)
             {
                 if (string.IsNullOrEmpty(txtHz.Text))
                 {
@@ -198,7 +198,7 @@ namespace SyroRex.Release
                 }
             }
 
-            if (txtZh.Text.IndexOf("[图片]") > 0)
+            if (txtZh.Text.IndexOf("[图片]") >= 0)
             {
                 if (string.IsNullOrEmpty(txtZh2.Text))
                 {
@@ -235,9 +235,9 @@ namespace SyroRex.Release
                         }
                         else
                         {
-                            // Generation and the posting window run only while isvalidate is still
-                            // false. Otherwise the daily-limit message is shown instead.
-                            if (!isvalidate)
+                            // Generation and the posting window run only while the day's count is
+                            // below 30 (isvalidate). Otherwise the daily-limit message is shown.
+                            if (isvalidate)
                             {
 
                                 // arry2 and areaNames come from builders that TraversNodes always
@@ -250,24 +250,24 @@ namespace SyroRex.Release
                                 arry1 = this.txtTitle.Text.Split(new string[] { "\r\n" }, StringSplitOptions.None).Where(s => !string.IsNullOrEmpty(s)).ToArray();
                                 string[] arry3 = this.txtHz.Text.Split(new string[] { "\r\n" }, StringSplitOptions.None).Where(s => !string.IsNullOrEmpty(s)).ToArray();
                                 string[] arry4 = this.txtZh2.Text.Split(new string[] { "\r\n" }, StringSplitOptions.None).Where(s => !string.IsNullOrEmpty(s)).ToArray();
-                                // Each placeholder missing from the template has its list replaced
-                                // by a single "" entry. That entry still counts as one value, so
-                                // each loop and combination below runs once for that slot instead
-                                // of zero times.
+                                // Each placeholder missing from the template, or whose box is
+                                // empty, has its list replaced by a single "" entry. That entry
+                                // still counts as one value, so each loop and combination below
+                                // runs once for that slot instead of zero times.
                                 if (!thc.Contains("{1}"))
                                 {
                                     arry2 = new string[] { "" };
                                     areaNames = new string[] { "" };
                                 }
-                                if (!thc.Contains("{2}"))
+                                if (!thc.Contains("{2}") || arry1.Length == 0)
                                 {
                                     arry1 = new string[] { "" };
                                 }
-                                if (!thc.Contains("{3}"))
+                                if (!thc.Contains("{3}") || arry3.Length == 0)
                                 {
                                     arry3 = new string[] { "" };
                                 }
-                                if (!thc.Contains("{4}"))
+                                if (!thc.Contains("{4}") || arry4.Length == 0)
                                 {
                                     arry4 = new string[] { "" };
                                 }
@@ -443,8 +443,9 @@ namespace SyroRex.Release
             {
                 flag = false;
                 StringBuilder str = new StringBuilder();
-                // "$mmm" marks the separator position. It becomes "{高金}" when the entry is added.
-                string myStr = thc.Replace("{1}", "") + "$mmm";
+                // "$mmm" marks the separator position. It becomes "※" and the region's area name
+                // when the entry is added, the "text※area" form the posting window reads.
+                string myStr = thc + "$mmm";
                 for (int i = 0; i < index.Length; i++)
                 {
                     if (index[i] != array[i].Length - 1)
@@ -492,7 +493,7 @@ namespace SyroRex.Release
                 {
                     try
                     {
-                        result.Add((myStr.Replace("$mmm", "{高金}").Replace("{1}", "").Replace("{2}", "").Replace("{3}", "")));
+                        result.Add((myStr.Replace("$mmm", "※" + dq[index[0]]).Replace("{1}", "").Replace("{2}", "").Replace("{3}", "")));
 
                     }
                     catch (Exception)
@@ -782,11 +783,13 @@ namespace SyroRex.Release
         }
 
         /// <summary>
-        /// The tree is rebuilt on every repaint of its group box.
+        /// The tree is built on a repaint of its group box while it is still empty; a later
+        /// repaint keeps it and the regions checked in it.
         /// </summary>
         private void groupBox3_Paint(object sender, PaintEventArgs e)
         {
-            TreeFirst();
+            if (treeView1.Nodes.Count == 0)
+                TreeFirst();
         }
 
         private void CheckAllChildNodes(TreeNode treeNode, bool nodeChecked)
