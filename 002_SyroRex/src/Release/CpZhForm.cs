@@ -40,9 +40,8 @@ namespace SyroRex.Release
             // minutes per call.
             w.Timeout = 2 * 60 * 1000;
             InitializeComponent();
-            // The worker thread started in StartThread writes list rows and button states
-            // directly, and this setting stops WinForms from raising cross-thread errors for those
-            // writes.
+            // The worker thread started in StartThread writes list rows directly, and this setting
+            // stops WinForms from raising cross-thread errors for those writes.
             Control.CheckForIllegalCrossThreadCalls = false;
         }
         private void CpZhForm_Load(object sender, EventArgs e)

@@ -56,8 +56,7 @@ namespace SyroRex.Release
             // The service timeout is 120000 ms, which is two minutes for each call.
             w.Timeout = 120000;
             InitializeComponent();
-            // The worker thread sets list rows and buttons directly, which needs this check turned
-            // off.
+            // The worker thread sets list rows directly, which needs this check turned off.
             CheckForIllegalCrossThreadCalls = false;
         }
 

@@ -59,8 +59,8 @@ namespace SyroRex.Release
             // for up to two minutes.
             this.w.Timeout = 0x1d4c0;
             this.InitializeComponent();
-            // The worker thread updates the list view and buttons directly, which works only
-            // because cross-thread checks are turned off here.
+            // The worker thread updates the list view directly, which works only because
+            // cross-thread checks are turned off here.
             Control.CheckForIllegalCrossThreadCalls = false;
         }
 
