@@ -85,6 +85,15 @@ namespace Tests
             };
         }
 
+        /// <summary>After a stop: the queue holds the entries not posted, and none of those posted.</summary>
+        static void HoldsJustTheUnposted(string table, int count, List<string> posted)
+        {
+            Assert.NotEmpty(posted);
+            Assert.Equal(count - posted.Count, Queued(table));
+            foreach (string title in posted)
+                Assert.Equal(0, Ui.Db("SELECT COUNT(*) FROM " + table + " WHERE uid = @id AND title = @text", 4, title));
+        }
+
         static string Unique(string name)
         {
             return name + " " + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -127,10 +136,7 @@ namespace Tests
             List<string> posted = new List<string>();
             ClientStartTests.Open<MainForm>("poster", null, null, new[] { Add<AddCPForm>("GetCPMainStatus", titles) }
                 .Concat(ReloadPostOneAndStop(Ui.Open<CpZhForm>, "成功", posted)).ToArray());
-            Assert.NotEmpty(posted);
-            Assert.Equal(titles.Length - posted.Count, Queued("tb_title"));
-            foreach (string title in posted)
-                Assert.Equal(0, Ui.Db("SELECT COUNT(*) FROM tb_title WHERE uid = @id AND title = @text", 4, title));
+            HoldsJustTheUnposted("tb_title", titles.Length, posted);
         }
 
         [Fact]
@@ -143,10 +149,7 @@ namespace Tests
                 new GyZhForm { MdiParent = Ui.Open<MainForm>(), list = entries, price = "10", cid = "1", kid = "9" }.Show();
                 return true;
             } }.Concat(ReloadPostOneAndStop(Ui.Open<GyZhForm>, "发布成功", posted)).ToArray());
-            Assert.NotEmpty(posted);
-            Assert.Equal(entries.Count - posted.Count, Queued("tb_gy_title"));
-            foreach (string title in posted)
-                Assert.Equal(0, Ui.Db("SELECT COUNT(*) FROM tb_gy_title WHERE uid = @id AND title = @text", 4, title));
+            HoldsJustTheUnposted("tb_gy_title", entries.Count, posted);
         }
 
         [Fact]
