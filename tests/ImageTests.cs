@@ -91,15 +91,18 @@ namespace Tests
         {
             string[] files = { Png("batch1", 3), Png("batch2", 4) };
             string[] states = null;
-            ClientStartTests.Open<VideoForm>("demo", "ToolStripMenuItemVideo", null,
-                () => { Ui.Click(Ui.Get<Button>(Ui.Open<VideoForm>(), "Btn_Batch")); return true; },
-                () => { BatchForm batch = Ui.Open<BatchForm>(); if (batch == null) return false; Ui.Click(Ui.Get<Button>(batch, "Btn_Choice")); return true; },
-                Ui.PickFiles(files),
-                // As under a debugger on Windows: the worker may touch the window only through its thread.
-                () => { Control.CheckForIllegalCrossThreadCalls = true; Ui.Click(Ui.Get<Button>(Ui.Open<BatchForm>(), "Btn_Upload")); return true; },
-                () => (states = Ui.Get<ListView>(Ui.Open<BatchForm>(), "listViewImage").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).ToArray()).All(s => s == "已上传"),
-                () => Ui.Get<Button>(Ui.Open<BatchForm>(), "Btn_Upload").Enabled);
-            Control.CheckForIllegalCrossThreadCalls = false;
+            try
+            {
+                ClientStartTests.Open<VideoForm>("demo", "ToolStripMenuItemVideo", null,
+                    () => { Ui.Click(Ui.Get<Button>(Ui.Open<VideoForm>(), "Btn_Batch")); return true; },
+                    () => { BatchForm batch = Ui.Open<BatchForm>(); if (batch == null) return false; Ui.Click(Ui.Get<Button>(batch, "Btn_Choice")); return true; },
+                    Ui.PickFiles(files),
+                    // As under a debugger on Windows: the worker may touch the window only through its thread.
+                    () => { Control.CheckForIllegalCrossThreadCalls = true; Ui.Click(Ui.Get<Button>(Ui.Open<BatchForm>(), "Btn_Upload")); return true; },
+                    () => (states = Ui.Get<ListView>(Ui.Open<BatchForm>(), "listViewImage").Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text).ToArray()).All(s => s == "已上传"),
+                    () => Ui.Get<Button>(Ui.Open<BatchForm>(), "Btn_Upload").Enabled);
+            }
+            finally { Control.CheckForIllegalCrossThreadCalls = false; }
             Assert.Equal(2, states.Length);
             Assert.Equal(File.ReadAllBytes(files[0]), Stored("Upload/Images/1/1/1.png"));
             Assert.Equal(File.ReadAllBytes(files[1]), Stored("Upload/Images/1/1/2.png"));
