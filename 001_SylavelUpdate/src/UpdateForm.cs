@@ -22,7 +22,7 @@ namespace Sylavel.Update
         private string _downLoadSaveFileName = @"tempFile\";
 
         private string _updateXmlPath = null;
-        private string _newsVersion = null;
+        private string _newVersion = null;
         private string _nowVersion = null;
         private string _description = null;
         protected System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer();
@@ -66,7 +66,7 @@ namespace Sylavel.Update
                 return;
             }
 
-            if (DoenloadUpdateFile())
+            if (DownloadUpdateFile())
             {
                 SetUpdateLab("下载文件完成", UpdateState.replacing);
 
@@ -122,8 +122,8 @@ namespace Sylavel.Update
 
             XmlElement rootElement = _xmlDoc.DocumentElement;
 
-            _newsVersion = rootElement.SelectSingleNode("version").InnerText;
-            if (_newsVersion.Equals(_nowVersion))
+            _newVersion = rootElement.SelectSingleNode("version").InnerText;
+            if (_newVersion.Equals(_nowVersion))
             {
                 msg = "现在的版本已是最新版本，无需更新";
                 return false;
@@ -152,7 +152,7 @@ namespace Sylavel.Update
             return true;
         }
 
-        private bool DoenloadUpdateFile()
+        private bool DownloadUpdateFile()
         {
             _downLoadSaveTempPath += _downLoadSaveFileName;
             if (!Directory.Exists(_downLoadSaveTempPath))
@@ -195,7 +195,7 @@ namespace Sylavel.Update
         {
             SetUpdateLab("正在重启程序", UpdateState.closeingmain);
 
-            OpreateMainForm(true);
+            OperateMainForm(true);
             System.Threading.Thread.Sleep(1000);
             SetUpdateLab("开始替换文件",UpdateState.replacing);
             try
@@ -222,7 +222,7 @@ namespace Sylavel.Update
             SetUpdateLab("正在重启程序", UpdateState.startmain);
             SetUpdateLab("更新完成", UpdateState.success);
             System.Threading.Thread.Sleep(500);
-            OpreateMainForm(false);
+            OperateMainForm(false);
         }
 
         private bool SaveLocalXml()
@@ -233,7 +233,7 @@ namespace Sylavel.Update
             {
                 _xmlDoc.Load(AppDomain.CurrentDomain.BaseDirectory + _localXmlName);
                 XmlElement rootElement = _xmlDoc.DocumentElement;
-                rootElement.SelectSingleNode("Version").InnerText = _newsVersion;
+                rootElement.SelectSingleNode("Version").InnerText = _newVersion;
                 _xmlDoc.Save(AppDomain.CurrentDomain.BaseDirectory + _localXmlName);
             }
             catch (Exception)
@@ -262,8 +262,7 @@ namespace Sylavel.Update
         {
             if (this.InvokeRequired)
             {
-                SetUpdateLabDelegate setUpdateLabDelegate = new SetUpdateLabDelegate(SetUpdateLab);
-                this.BeginInvoke(setUpdateLabDelegate, new object[] { str, state });
+                this.BeginInvoke(new SetUpdateLabDelegate(SetUpdateLab), new object[] { str, state });
             }
             else
             {
@@ -312,8 +311,7 @@ namespace Sylavel.Update
             
             if (this.InvokeRequired)
             {
-                SetUpdateProBarDelegate du = new SetUpdateProBarDelegate(SetUpdateProBar);
-                this.BeginInvoke(du, new object[] { val,isMax });
+                this.BeginInvoke(new SetUpdateProBarDelegate(SetUpdateProBar), new object[] { val,isMax });
             }else{
                 if (!updateProBar.Visible)
                     updateProBar.Visible = true;
@@ -331,11 +329,11 @@ namespace Sylavel.Update
              
         }
 
-        private delegate void OpreateMainFormDelegate(bool IsClose);
+        private delegate void OperateMainFormDelegate(bool IsClose);
         /// <summary>
         /// 操作主程序
         /// </summary>
-        private void OpreateMainForm(bool IsClose)
+        private void OperateMainForm(bool IsClose)
         {
             if (IsClose)
             {
@@ -352,7 +350,7 @@ namespace Sylavel.Update
             }
             else if (this.InvokeRequired)
             {
-                this.BeginInvoke(new OpreateMainFormDelegate(OpreateMainForm), new object[] { IsClose });
+                this.BeginInvoke(new OperateMainFormDelegate(OperateMainForm), new object[] { IsClose });
             }
             else
             {
