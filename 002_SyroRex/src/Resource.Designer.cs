@@ -1,6 +1,5 @@
 namespace SyroRex
 {
-    using cJxwT5Abi5ieaPFhYb;
     using System.CodeDom.Compiler;
     using System.ComponentModel;
     using System.Diagnostics;
@@ -17,7 +16,7 @@ namespace SyroRex
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal Resource()
         {
-            VGBw0HDkD6ecRxNgrT.hsAToHEzecbSD();
+            Protection.RuntimeGuard.Initialize();
         }
 
         internal static string Area
@@ -25,7 +24,7 @@ namespace SyroRex
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x664a), resourceCulture);
+                return ResourceManager.GetString(Protection.StringTable.Get(0x664a), resourceCulture);
             }
         }
 
@@ -34,7 +33,7 @@ namespace SyroRex
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x6656), resourceCulture);
+                return ResourceManager.GetString(Protection.StringTable.Get(0x6656), resourceCulture);
             }
         }
 
@@ -58,7 +57,7 @@ namespace SyroRex
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                return ResourceManager.GetString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x6664), resourceCulture);
+                return ResourceManager.GetString(Protection.StringTable.Get(0x6664), resourceCulture);
             }
         }
 

@@ -18,26 +18,3 @@ namespace Protection
         }
     }
 }
-
-// The same runtime under the names that XwZhForm and Resource.Designer.cs call.
-namespace btFy13pd5uf4WC4h18
-{
-    public static class kgbOBx7BanbFa22Hp9
-    {
-        public static string ol99ukmDA(int index)
-        {
-            return Protection.StringTable.Get(index);
-        }
-    }
-}
-
-namespace cJxwT5Abi5ieaPFhYb
-{
-    public static class VGBw0HDkD6ecRxNgrT
-    {
-        public static void hsAToHEzecbSD()
-        {
-            Protection.RuntimeGuard.Initialize();
-        }
-    }
-}

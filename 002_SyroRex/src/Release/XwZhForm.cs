@@ -1,6 +1,5 @@
 namespace SyroRex.Release
 {
-    using cJxwT5Abi5ieaPFhYb;
     using SyroRex;
     using SyroRex.Common;
     using SyroRex.newsoft;
@@ -46,9 +45,9 @@ namespace SyroRex.Release
 
         public XwZhForm()
         {
-            cJxwT5Abi5ieaPFhYb.VGBw0HDkD6ecRxNgrT.hsAToHEzecbSD();
-            this.vTxtTitlePath = Program.vSoftPath + btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x10e6) + Program.vMember.username + btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x113a);
-            this.vTxtBasicPath = Program.vSoftPath + btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x10e6) + Program.vMember.username + btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x645c);
+            Protection.RuntimeGuard.Initialize();
+            this.vTxtTitlePath = Program.vSoftPath + Protection.StringTable.Get(0x10e6) + Program.vMember.username + Protection.StringTable.Get(0x113a);
+            this.vTxtBasicPath = Program.vSoftPath + Protection.StringTable.Get(0x10e6) + Program.vMember.username + Protection.StringTable.Get(0x645c);
             this.IsStart = false;
             this.IsAbort = false;
             this.list = new List<string>();
@@ -75,7 +74,7 @@ namespace SyroRex.Release
             {
                 for (int i = 1; i <= list.Count; i++)
                 {
-                    string[] items = new string[] { list[i - 1].ToString(), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x2d2), null, null };
+                    string[] items = new string[] { list[i - 1].ToString(), Protection.StringTable.Get(0x2d2), null, null };
                     // Every entry must contain '※' as "title※area". An entry without it throws
                     // IndexOutOfRangeException on index 1.
                     items[2] = this.list[list[i - 1] - 1].Trim().Split(new char[] { '※' })[0];
@@ -97,12 +96,12 @@ namespace SyroRex.Release
                 }
                 else
                 {
-                    MessageBox.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x37ae), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0xda4));
+                    MessageBox.Show(Protection.StringTable.Get(0x37ae), Protection.StringTable.Get(0xda4));
                 }
             }
             catch (Exception exception)
             {
-                MessageBox.Show(string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x37c4), exception.ToString()));
+                MessageBox.Show(string.Format(Protection.StringTable.Get(0x37c4), exception.ToString()));
             }
         }
 
@@ -127,12 +126,12 @@ namespace SyroRex.Release
             {
                 // Saves cid and fbms to the per-user settings file. A write failure is logged and
                 // not rethrown.
-                ini.Write(this.vTxtBasicPath, btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x36e6), this.cid);
-                ini.Write(this.vTxtBasicPath, btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x36f6), this.fbms);
+                ini.Write(this.vTxtBasicPath, Protection.StringTable.Get(0x36e6), this.cid);
+                ini.Write(this.vTxtBasicPath, Protection.StringTable.Get(0x36f6), this.fbms);
             }
             catch (Exception exception)
             {
-                SyroRex.Common.Utils.AddLog(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x3708), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x6618) + exception.ToString());
+                SyroRex.Common.Utils.AddLog(Protection.StringTable.Get(0x3708), Protection.StringTable.Get(0x6618) + exception.ToString());
             }
         }
 
@@ -157,42 +156,42 @@ namespace SyroRex.Release
             this.listViewTitle.FullRowSelect = true;
             this.listViewTitle.Location = new System.Drawing.Point(8, 8);
             this.listViewTitle.MultiSelect = false;
-            this.listViewTitle.Name = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x37d8);
+            this.listViewTitle.Name = Protection.StringTable.Get(0x37d8);
             this.listViewTitle.Size = new System.Drawing.Size(0x14d, 0x197);
             this.listViewTitle.TabIndex = 12;
             this.listViewTitle.UseCompatibleStateImageBehavior = false;
             this.listViewTitle.View = View.Details;
-            this.columnHeader1.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x349a);
+            this.columnHeader1.Text = Protection.StringTable.Get(0x349a);
             this.columnHeader1.Width = 40;
-            this.columnHeader2.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x3202);
-            this.columnHeader3.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x37f6);
+            this.columnHeader2.Text = Protection.StringTable.Get(0x3202);
+            this.columnHeader3.Text = Protection.StringTable.Get(0x37f6);
             this.columnHeader3.Width = 200;
             this.Btn_Stop.Location = new System.Drawing.Point(0xe9, 0x1c3);
-            this.Btn_Stop.Name = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x37fe);
+            this.Btn_Stop.Name = Protection.StringTable.Get(0x37fe);
             this.Btn_Stop.Size = new System.Drawing.Size(0x52, 30);
             this.Btn_Stop.TabIndex = 0x1f;
-            this.Btn_Stop.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x3812);
+            this.Btn_Stop.Text = Protection.StringTable.Get(0x3812);
             this.Btn_Stop.UseVisualStyleBackColor = false;
             this.Btn_Stop.Click += new EventHandler(this.Btn_Stop_Click);
             this.Btn_Add.Location = new System.Drawing.Point(130, 0x1c3);
-            this.Btn_Add.Name = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x381e);
+            this.Btn_Add.Name = Protection.StringTable.Get(0x381e);
             this.Btn_Add.Size = new System.Drawing.Size(0x52, 30);
             this.Btn_Add.TabIndex = 30;
-            this.Btn_Add.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x3830);
+            this.Btn_Add.Text = Protection.StringTable.Get(0x3830);
             this.Btn_Add.UseVisualStyleBackColor = false;
             this.Btn_Add.Click += new EventHandler(this.Btn_Add_Click);
             this.panel1.Controls.Add(this.listViewTitle);
             this.panel1.Location = new System.Drawing.Point(2, 0x15);
-            this.panel1.Name = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0xfa0);
+            this.panel1.Name = Protection.StringTable.Get(0xfa0);
             this.panel1.Size = new System.Drawing.Size(350, 0x1a2);
             this.panel1.TabIndex = 0x1d;
-            this.ContextMenuTitle.Name = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x383c);
+            this.ContextMenuTitle.Name = Protection.StringTable.Get(0x383c);
             this.ContextMenuTitle.Size = new System.Drawing.Size(0x3d, 4);
             this.btnDl.Location = new System.Drawing.Point(0x1f, 0x1c3);
-            this.btnDl.Name = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x3860);
+            this.btnDl.Name = Protection.StringTable.Get(0x3860);
             this.btnDl.Size = new System.Drawing.Size(0x52, 30);
             this.btnDl.TabIndex = 32;
-            this.btnDl.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x386e);
+            this.btnDl.Text = Protection.StringTable.Get(0x386e);
             this.btnDl.UseVisualStyleBackColor = false;
             this.btnDl.Click += new EventHandler(this.btnDl_Click);
             base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
@@ -202,10 +201,10 @@ namespace SyroRex.Release
             base.Controls.Add(this.Btn_Add);
             base.Controls.Add(this.panel1);
             base.Controls.Add(this.btnDl);
-            base.Icon = (Icon)resources.GetObject(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x10c0));
+            base.Icon = (Icon)resources.GetObject(Protection.StringTable.Get(0x10c0));
             base.MaximumSize = new System.Drawing.Size(0x173, 540);
-            base.Name = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x1356);
-            this.Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x663a);
+            base.Name = Protection.StringTable.Get(0x1356);
+            this.Text = Protection.StringTable.Get(0x663a);
             base.Load += new EventHandler(this.XwZhForm_Load);
             this.panel1.ResumeLayout(false);
             base.ResumeLayout(false);
@@ -222,8 +221,8 @@ namespace SyroRex.Release
             try
             {
                 DataTable userDB = SyroRex.Common.Utils.GetUserDB(Program.vMember.id);
-                string str = DateTime.Now.ToString(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x3738));
-                string str2 = userDB.Rows[0][btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x374c)].ToString();
+                string str = DateTime.Now.ToString(Protection.StringTable.Get(0x3738));
+                string str2 = userDB.Rows[0][Protection.StringTable.Get(0x374c)].ToString();
                 // The stored date string is rewritten only when it is empty or differs from
                 // today's formatted date.
                 if (string.IsNullOrEmpty(str2) || !str.Equals(str2))
@@ -242,9 +241,9 @@ namespace SyroRex.Release
                     // Only rows whose status is the pending text or the in-progress text are
                     // posted. Rows already marked sent or rejected are skipped, so a restarted
                     // batch resumes where it stopped.
-                    if ((this.listViewTitle.Items[i - 1].SubItems[1].Text == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x2d2)) || (this.listViewTitle.Items[i - 1].SubItems[1].Text == btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x3766)))
+                    if ((this.listViewTitle.Items[i - 1].SubItems[1].Text == Protection.StringTable.Get(0x2d2)) || (this.listViewTitle.Items[i - 1].SubItems[1].Text == Protection.StringTable.Get(0x3766)))
                     {
-                        this.listViewTitle.Items[i - 1].SubItems[1].Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x3766);
+                        this.listViewTitle.Items[i - 1].SubItems[1].Text = Protection.StringTable.Get(0x3766);
                         this.listViewTitle.EnsureVisible(i - 1);
                         this.listViewTitle.Items[i - 1].Selected = true;
                         dt_channel_article t = new dt_channel_article {
@@ -275,26 +274,26 @@ namespace SyroRex.Release
                         // removed from the local queue, and the loop pauses before the next post.
                         if (result > 0)
                         {
-                            this.listViewTitle.Items[i - 1].SubItems[1].Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x3772);
+                            this.listViewTitle.Items[i - 1].SubItems[1].Text = Protection.StringTable.Get(0x3772);
                             SyroRex.Common.Utils.UpdateUserDayNum(Program.vMember.id);
                             DataTable hv = SyroRex.Common.Utils.GetUserDB(Program.vMember.id);
                             // Column 0 holds the row number, which is used as the local record id.
                             // It matches only while the numbering equals the ids written when the
                             // batch was saved.
-                            SyroRex.Common.Utils.DeleteTitleDB(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x130a), int.Parse(this.listViewTitle.Items[i - 1].SubItems[0].Text.ToString()), Program.vMember.id);
+                            SyroRex.Common.Utils.DeleteTitleDB(Protection.StringTable.Get(0x130a), int.Parse(this.listViewTitle.Items[i - 1].SubItems[0].Text.ToString()), Program.vMember.id);
                             // val is always 2 at this point, so the pause is 2 * 1000 = 2000 ms.
                             Thread.Sleep(val * 0x3e8);
                         }
                         else if (result == -2)
                         {
-                            this.listViewTitle.Items[i - 1].SubItems[1].Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x377e);
-                            SyroRex.Common.Utils.DeleteTitleDB(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x130a), int.Parse(this.listViewTitle.Items[i - 1].SubItems[0].Text.ToString()), Program.vMember.id);
+                            this.listViewTitle.Items[i - 1].SubItems[1].Text = Protection.StringTable.Get(0x377e);
+                            SyroRex.Common.Utils.DeleteTitleDB(Protection.StringTable.Get(0x130a), int.Parse(this.listViewTitle.Items[i - 1].SubItems[0].Text.ToString()), Program.vMember.id);
                         }
                         else
                         {
                             // Any other result, including a thrown call, puts the row back to
                             // pending.
-                            this.listViewTitle.Items[i - 1].SubItems[1].Text = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x2d2);
+                            this.listViewTitle.Items[i - 1].SubItems[1].Text = Protection.StringTable.Get(0x2d2);
                         }
                     }
                     // MainForm reloads the credits when the last row is reached.
@@ -303,7 +302,7 @@ namespace SyroRex.Release
             }
             catch (Exception exception)
             {
-                SyroRex.Common.Utils.AddLog(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x6632), exception.ToString());
+                SyroRex.Common.Utils.AddLog(Protection.StringTable.Get(0x6632), exception.ToString());
             }
             finally
             {
@@ -353,12 +352,12 @@ namespace SyroRex.Release
                 }
                 else
                 {
-                    MessageBox.Show(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x3792), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0xda4));
+                    MessageBox.Show(Protection.StringTable.Get(0x3792), Protection.StringTable.Get(0xda4));
                 }
             }
             catch (Exception exception)
             {
-                MessageBox.Show(string.Format(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x3160), exception.ToString()));
+                MessageBox.Show(string.Format(Protection.StringTable.Get(0x3160), exception.ToString()));
             }
         }
 
@@ -391,7 +390,7 @@ namespace SyroRex.Release
             {
                 // The exception text is matched against a fixed marker. For other exceptions all
                 // three buttons are restored; in every case Add is re-enabled.
-                if (!exception.ToString().Contains(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x3174)))
+                if (!exception.ToString().Contains(Protection.StringTable.Get(0x3174)))
                 {
                     this.Btn_Add.Enabled = true;
                     this.Btn_Stop.Enabled = false;
@@ -414,25 +413,25 @@ namespace SyroRex.Release
                 {
                     List<string> list = new List<string>();
                     list = this.list;
-                    using (SQLiteConnection conn = new SQLiteConnection(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x4f4) + SyroRex.Common.Utils.db + btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x510)))
+                    using (SQLiteConnection conn = new SQLiteConnection(Protection.StringTable.Get(0x4f4) + SyroRex.Common.Utils.db + Protection.StringTable.Get(0x510)))
                     {
                         conn.Open();
                         SQLiteCommand command = conn.CreateCommand();
                         // Pending rows left for this user are cleared, so the saved queue holds
                         // only the new batch.
-                        SyroRex.Common.Utils.DetelePubDB(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x130a), Program.vMember.id);
+                        SyroRex.Common.Utils.DetelePubDB(Protection.StringTable.Get(0x130a), Program.vMember.id);
                         // Older local tables may lack the newer columns. They are added once, when
                         // the check finds the first one missing.
-                        if (SyroRex.Common.Utils.ExistNameField(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x130a), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x70a)) == 0)
+                        if (SyroRex.Common.Utils.ExistNameField(Protection.StringTable.Get(0x130a), Protection.StringTable.Get(0x70a)) == 0)
                         {
-                            SyroRex.Common.Utils.AddFieldToTable(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x130a), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x70a));
-                            SyroRex.Common.Utils.AddFieldToTable(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x130a), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x72c));
-                            SyroRex.Common.Utils.AddFieldToTable(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x130a), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x748));
-                            SyroRex.Common.Utils.AddFieldToTable(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x130a), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x634));
+                            SyroRex.Common.Utils.AddFieldToTable(Protection.StringTable.Get(0x130a), Protection.StringTable.Get(0x70a));
+                            SyroRex.Common.Utils.AddFieldToTable(Protection.StringTable.Get(0x130a), Protection.StringTable.Get(0x72c));
+                            SyroRex.Common.Utils.AddFieldToTable(Protection.StringTable.Get(0x130a), Protection.StringTable.Get(0x748));
+                            SyroRex.Common.Utils.AddFieldToTable(Protection.StringTable.Get(0x130a), Protection.StringTable.Get(0x634));
                         }
-                        if (SyroRex.Common.Utils.ExistNameField(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x130a), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x622)) == 0)
+                        if (SyroRex.Common.Utils.ExistNameField(Protection.StringTable.Get(0x130a), Protection.StringTable.Get(0x622)) == 0)
                         {
-                            SyroRex.Common.Utils.AddFieldToTable(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x130a), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x622));
+                            SyroRex.Common.Utils.AddFieldToTable(Protection.StringTable.Get(0x130a), Protection.StringTable.Get(0x622));
                         }
                         // All rows are written in one transaction, so a failure leaves none of the
                         // batch saved and the list view may show rows the table lacks; the error
@@ -444,19 +443,19 @@ namespace SyroRex.Release
                             {
                                 // Row numbers start at 1 and are stored as the record id, which
                                 // AddInfo later uses to delete sent rows.
-                                this.listViewTitle.Items.Add(new ListViewItem(new string[] { i.ToString(), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x2d2), list[i - 1].Trim().Split(new char[] { '※' })[0], list[i - 1].Trim().Split(new char[] { '※' })[1] }));
-                                command.CommandText = btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x647a);
-                                command.Parameters.Add(new SQLiteParameter(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x44a), i));
-                                command.Parameters.Add(new SQLiteParameter(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x5fa), list[i - 1].Trim().Split(new char[] { '※' })[0]));
-                                command.Parameters.Add(new SQLiteParameter(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x608), list[i - 1].Trim().Split(new char[] { '※' })[1]));
-                                command.Parameters.Add(new SQLiteParameter(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x614), btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x2d2)));
-                                command.Parameters.Add(new SQLiteParameter(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x622), this.kid));
-                                command.Parameters.Add(new SQLiteParameter(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x62a), this.cid));
-                                command.Parameters.Add(new SQLiteParameter(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x634), this.price));
-                                command.Parameters.Add(new SQLiteParameter(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x642), Program.vMember.id));
-                                command.Parameters.Add(new SQLiteParameter(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x70a), this.deadline_remark));
-                                command.Parameters.Add(new SQLiteParameter(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x72c), this.carriage_fee));
-                                command.Parameters.Add(new SQLiteParameter(btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x748), this.supply_total));
+                                this.listViewTitle.Items.Add(new ListViewItem(new string[] { i.ToString(), Protection.StringTable.Get(0x2d2), list[i - 1].Trim().Split(new char[] { '※' })[0], list[i - 1].Trim().Split(new char[] { '※' })[1] }));
+                                command.CommandText = Protection.StringTable.Get(0x647a);
+                                command.Parameters.Add(new SQLiteParameter(Protection.StringTable.Get(0x44a), i));
+                                command.Parameters.Add(new SQLiteParameter(Protection.StringTable.Get(0x5fa), list[i - 1].Trim().Split(new char[] { '※' })[0]));
+                                command.Parameters.Add(new SQLiteParameter(Protection.StringTable.Get(0x608), list[i - 1].Trim().Split(new char[] { '※' })[1]));
+                                command.Parameters.Add(new SQLiteParameter(Protection.StringTable.Get(0x614), Protection.StringTable.Get(0x2d2)));
+                                command.Parameters.Add(new SQLiteParameter(Protection.StringTable.Get(0x622), this.kid));
+                                command.Parameters.Add(new SQLiteParameter(Protection.StringTable.Get(0x62a), this.cid));
+                                command.Parameters.Add(new SQLiteParameter(Protection.StringTable.Get(0x634), this.price));
+                                command.Parameters.Add(new SQLiteParameter(Protection.StringTable.Get(0x642), Program.vMember.id));
+                                command.Parameters.Add(new SQLiteParameter(Protection.StringTable.Get(0x70a), this.deadline_remark));
+                                command.Parameters.Add(new SQLiteParameter(Protection.StringTable.Get(0x72c), this.carriage_fee));
+                                command.Parameters.Add(new SQLiteParameter(Protection.StringTable.Get(0x748), this.supply_total));
                                 command.ExecuteNonQuery();
                             }
                             transaction.Commit();
@@ -480,7 +479,7 @@ namespace SyroRex.Release
             }
             else
             {
-                string tempContent = new SyroRex.Common.Utils().GetTitlesDB(this.listViewTitle, btFy13pd5uf4WC4h18.kgbOBx7BanbFa22Hp9.ol99ukmDA(0x130a), Program.vMember.id);
+                string tempContent = new SyroRex.Common.Utils().GetTitlesDB(this.listViewTitle, Protection.StringTable.Get(0x130a), Program.vMember.id);
                 // The returned string must have at least six '※' parts, in the order cid, kid,
                 // price, deadline remark, carriage fee, supply total. Fewer parts throw here
                 // before the thread starts.
