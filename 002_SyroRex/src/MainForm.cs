@@ -1,5 +1,3 @@
-#region
-
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -11,8 +9,6 @@ using Sylavel.Cloud.Release;
 using SyroRex.Common;
 using SyroRex.newsoft;
 using SyroRex.Release;
-
-#endregion
 
 namespace SyroRex
 {
@@ -93,7 +89,6 @@ namespace SyroRex
         /// <summary>
         ///     构造函数
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public MainForm()
         {
             // The runtime guard is initialized first, before any field below is built or any
@@ -114,7 +109,6 @@ namespace SyroRex
         /// <summary>
         ///     清理所有正在使用的资源。
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing)
@@ -131,7 +125,6 @@ namespace SyroRex
         ///     设计器支持所需的方法 - 不要使用代码编辑器修改
         ///     此方法的内容。
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -515,7 +508,6 @@ namespace SyroRex
         /// <summary>
         ///     窗口Load事件处理
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MainForm_Load(object sender, EventArgs e)
         {
             // Because IsMdiContainer is true, Controls holds an MdiClient next to the menu and
@@ -548,7 +540,6 @@ namespace SyroRex
         /// <param name="vContent"></param>
         /// <param name="vMax"></param>
         /// <param name="vNum"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void GetGYMainStatus(string vContent, int vMax, int vNum)
         {
             // Only the call where the counter reaches the total counts. For example, with vMax 5
@@ -569,7 +560,6 @@ namespace SyroRex
         /// <param name="vContent"></param>
         /// <param name="vMax"></param>
         /// <param name="vNum"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void GetCPMainStatus(string vContent, int vMax, int vNum)
         {
             // Same rule as the case status handler: act only when vNum equals vMax.
@@ -586,7 +576,6 @@ namespace SyroRex
         /// <param name="vContent"></param>
         /// <param name="vMax"></param>
         /// <param name="vNum"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void GetXWMainStatus(string vContent, int vMax, int vNum)
         {
             // Same rule as the case status handler: act only when vNum equals vMax.
@@ -601,7 +590,6 @@ namespace SyroRex
         ///     设置消息提示框
         /// </summary>
         /// <param name="vTitle"></param>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void GetNotifIconForm(string vTitle)
         {
             // NotifyIcon.Text accepts at most 63 characters and throws ArgumentException when
@@ -626,7 +614,6 @@ namespace SyroRex
         /// <summary>
         ///     加载我的金币
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void LoadGlod()
         {
             // The value is read from the cached member object and is not fetched again, so it is
@@ -663,7 +650,6 @@ namespace SyroRex
         /// <summary>
         ///     删除文件
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void DeleteFileGY()
         {
             // Two files are removed for each kind: the path with every occurrence of one substring
@@ -676,7 +662,6 @@ namespace SyroRex
         /// <summary>
         ///     删除文件
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void DeleteFileXW()
         {
             TXTHelper.DelFillOne(vTxtTitlePathXW.Replace(Protection.StringTable.Get(732), Protection.StringTable.Get(254)));
@@ -686,7 +671,6 @@ namespace SyroRex
         /// <summary>
         ///     删除文件
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void DeleteFileCP()
         {
             TXTHelper.DelFillOne(vTxtTitlePathCP.Replace(Protection.StringTable.Get(732), Protection.StringTable.Get(254)));
@@ -719,7 +703,6 @@ namespace SyroRex
         /// <summary>
         /// 案例
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Menu_Cases_Click(object sender, EventArgs e)
         {
             //如果编辑框存在
@@ -827,7 +810,6 @@ namespace SyroRex
         /// <summary>
         /// 产品
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void Menu_Product_Click(object sender, EventArgs e)
         {
             //如果编辑框存在
@@ -915,7 +897,6 @@ namespace SyroRex
         /// <summary>
         /// 服务
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ToolStripMenuItemFW_Click(object sender, EventArgs e)
         {
             //如果编辑框存在
@@ -1002,7 +983,6 @@ namespace SyroRex
         }
 
         //内容管理
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ToolStripMenuItem1NEWNRGL_Click(object sender, EventArgs e)
         {
             // Single-instance pattern: disable, activate the existing child with a matching Name,
@@ -1026,7 +1006,6 @@ namespace SyroRex
         }
 
         //图片管理
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ToolStripMenuItem1NEWTPGL_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem1NEWTPGL.Enabled = false;
@@ -1048,7 +1027,6 @@ namespace SyroRex
         }
 
         //充值
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ToolStripMenuItemHYDCZ_Click(object sender, EventArgs e)
         {
             // No duplicate check here: each click opens another instance. The Enabled reset has no
@@ -1060,7 +1038,6 @@ namespace SyroRex
         }
 
         //会员比较
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ToolStripMenuItemHYBL_Click(object sender, EventArgs e)
         {
             // Each click opens a new instance, as with top-up.
@@ -1071,7 +1048,6 @@ namespace SyroRex
         }
 
         //会员升级
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ToolStripMenuItemHYSJ_Click(object sender, EventArgs e)
         {
             // This handler only runs once the item is enabled elsewhere, because the designer
@@ -1083,7 +1059,6 @@ namespace SyroRex
         }
 
         //充值记录
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ToolStripMenuItemCZJL_Click(object sender, EventArgs e)
         {
             RechargerLogForm vForms = new RechargerLogForm();
@@ -1095,7 +1070,6 @@ namespace SyroRex
         /// <summary>
         /// 条码图片版下载
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void PicToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Process.Start with a single string goes through the shell, so the default handler
@@ -1106,7 +1080,6 @@ namespace SyroRex
         /// <summary>
         /// 条码视频版下载
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void VideoToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Process.Start(Protection.StringTable.Get(5108));
@@ -1115,7 +1088,6 @@ namespace SyroRex
         /// <summary>
         /// 二维码生产器
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void QrcodeToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Opens a new QR code window on every click, with no check for one already open.
@@ -1126,7 +1098,6 @@ namespace SyroRex
         /// <summary>
         /// 修改信息
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void MemberInfoToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AddZLForm vForms = new AddZLForm();
@@ -1138,7 +1109,6 @@ namespace SyroRex
         /// <summary>
         /// 其他系统软件
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void OtherSoftToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Process.Start(Protection.StringTable.Get(5176));
@@ -1147,7 +1117,6 @@ namespace SyroRex
         /// <summary>
         /// 视频转换
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ToolStripMenuItemVideo_Click(object sender, EventArgs e)
         {
             ToolStripMenuItemVideo.Enabled = false;
@@ -1172,7 +1141,6 @@ namespace SyroRex
         /// <summary>
         /// 关注微信
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void AttentionToolStripMenuItem_Click(object sender, EventArgs e)
         {
             var Attention = new WxCodeForm();
@@ -1184,7 +1152,6 @@ namespace SyroRex
         /// <summary>
         /// 标题管理
         /// </summary>
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void XXXToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // This disables and enables the parent menu, not the clicked item, so the whole menu
@@ -1208,7 +1175,6 @@ namespace SyroRex
         }
 
         //标志上传
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void logoUploadToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // Single-instance pattern matched by child Name; the item is enabled again on both
@@ -1232,7 +1198,6 @@ namespace SyroRex
         }
 
         //分类上传
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void toolStripMenuItemType_Click(object sender, EventArgs e)
         {
             // Single-instance pattern matched by child Name; the item is enabled again on both

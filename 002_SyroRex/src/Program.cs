@@ -4,7 +4,6 @@ using Sylavel.Json;
 using System.Threading;
 using SyroRex.newsoft;
 using System.Reflection;
-using System.Runtime.CompilerServices;
 using System.Runtime;
  
 namespace SyroRex
@@ -29,7 +28,6 @@ namespace SyroRex
         /// 主程序
         /// </summary>
         [STAThread]
-        [MethodImpl(MethodImplOptions.NoInlining)]
         static void Main()
         {
             Assembly entryAssembly = Assembly.GetExecutingAssembly();  //获取执行程序

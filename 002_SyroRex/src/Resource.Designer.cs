@@ -5,7 +5,6 @@ namespace SyroRex
     using System.Diagnostics;
     using System.Globalization;
     using System.Resources;
-    using System.Runtime.CompilerServices;
 
     [GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0"), DebuggerNonUserCode]
     internal class Resource
@@ -13,7 +12,6 @@ namespace SyroRex
         private static CultureInfo resourceCulture;
         private static ResourceManager resourceMan;
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         internal Resource()
         {
             Protection.RuntimeGuard.Initialize();
@@ -21,7 +19,6 @@ namespace SyroRex
 
         internal static string Area
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return ResourceManager.GetString(Protection.StringTable.Get(0x664a), resourceCulture);
@@ -30,7 +27,6 @@ namespace SyroRex
 
         internal static string Area2
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return ResourceManager.GetString(Protection.StringTable.Get(0x6656), resourceCulture);
@@ -40,12 +36,10 @@ namespace SyroRex
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         internal static CultureInfo Culture
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return resourceCulture;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 resourceCulture = value;
@@ -54,7 +48,6 @@ namespace SyroRex
 
         internal static string json
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return ResourceManager.GetString(Protection.StringTable.Get(0x6664), resourceCulture);
@@ -64,7 +57,6 @@ namespace SyroRex
         [EditorBrowsable(EditorBrowsableState.Advanced)]
         internal static ResourceManager ResourceManager
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 if (object.ReferenceEquals(resourceMan, null))

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Runtime.CompilerServices;
 using System.Text;
 
 namespace SyroRex.Common
@@ -9,7 +8,6 @@ namespace SyroRex.Common
     {
         #region TXT文本
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool Write(string path, string cent)
         {
             try
@@ -33,7 +31,6 @@ namespace SyroRex.Common
 
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static string Read(string path)
         {
             try
@@ -61,7 +58,6 @@ namespace SyroRex.Common
  
         #region 通用文件处理
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool AddFill(string Path)
         {
             bool flag = false;
@@ -78,7 +74,6 @@ namespace SyroRex.Common
             return flag;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool DelFillOne(string Path)
         {
             bool flag = false;

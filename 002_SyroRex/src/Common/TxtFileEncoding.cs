@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.IO;
-using System.Runtime.CompilerServices;
 
 namespace SyroRex.Common
 {
@@ -13,7 +12,6 @@ namespace SyroRex.Common
         /// </summary>
         /// <param name="fileName">文件路径</param>
         /// <returns>文件的编码类型</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static System.Text.Encoding GetEncoding(string fileName)
         {
             // Falls back to the system ANSI code page when no byte-order mark is found.
@@ -25,7 +23,6 @@ namespace SyroRex.Common
         /// </summary>
         /// <param name="stream">文件流</param>
         /// <returns>文件的编码类型</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static System.Text.Encoding GetEncoding(FileStream stream)
         {
             // Falls back to the system ANSI code page when no byte-order mark is found.
@@ -37,7 +34,6 @@ namespace SyroRex.Common
         /// </summary>
         /// <param name="fileName">文件路径</param>
         /// <returns>文件的编码类型</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static System.Text.Encoding GetEncoding(string fileName,
                                System.Text.Encoding defaultEncoding)
         {
@@ -53,7 +49,6 @@ namespace SyroRex.Common
         /// </summary>
         /// <param name="stream">文件流</param>
         /// <returns>文件的编码类型</returns>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static System.Text.Encoding GetEncoding(FileStream stream, System.Text.Encoding defaultEncoding)
         {
             // Streams that are null or shorter than two bytes get defaultEncoding back without
@@ -107,7 +102,6 @@ namespace SyroRex.Common
             return targetEncoding;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public static System.Text.Encoding GetEncoding(System.IO.Stream fs)
         {
             // These arrays only document the patterns. The checks below compare bytes inline.
@@ -147,7 +141,6 @@ namespace SyroRex.Common
             return targetEncoding;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool IsUTF8Bytes(byte[] data)
         {
             // Counts the bytes still expected for the current character, including the current

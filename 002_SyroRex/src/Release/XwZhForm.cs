@@ -10,7 +10,6 @@ namespace SyroRex.Release
     using System.Data;
     using System.Data.SQLite;
     using System.Drawing;
-    using System.Runtime.CompilerServices;
     using System.Threading;
     using System.Windows.Forms;
 
@@ -119,7 +118,6 @@ namespace SyroRex.Release
             base.Dispose(disposing);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void GetBasicIni()
         {
             try
@@ -135,7 +133,6 @@ namespace SyroRex.Release
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.components = new Container();
@@ -210,12 +207,10 @@ namespace SyroRex.Release
             base.ResumeLayout(false);
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void Init(bool IsEnabled)
         {
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void AddInfo()
         {
             try
@@ -312,7 +307,6 @@ namespace SyroRex.Release
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public List<T> RandomSortList<T>(List<T> ListT)
         {
             Random random = new Random();
@@ -327,7 +321,6 @@ namespace SyroRex.Release
             return list2;
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void StartThread()
         {
             try
@@ -361,7 +354,6 @@ namespace SyroRex.Release
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         public void StopThread()
         {
             try
@@ -401,7 +393,6 @@ namespace SyroRex.Release
             }
         }
 
-        [MethodImpl(MethodImplOptions.NoInlining)]
         private void XwZhForm_Load(object sender, EventArgs e)
         {
             // sfjx false means a new batch was handed in through list: it is saved locally first.
