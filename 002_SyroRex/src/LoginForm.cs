@@ -37,7 +37,7 @@ namespace SyroRex
 
         private void LoginForm_Load(object sender, EventArgs e)
         {
-            TXTHelper.AddFill(Program.vSoftPath + "/log.txt");
+            TXTHelper.AddFolder(Program.vSoftPath + "/log.txt");
             // This must run before IsNeedUpdate, because it fills _updateXmlPath and _nowVersion,
             // which the remote check reads.
             IsUpDate();
@@ -49,7 +49,7 @@ namespace SyroRex
                 txtLoginName.Text = ini.Read(vRememberIni, "UserName");
                 txtLoginPwds.Text = UnprotectPassword(ini.Read(vRememberIni, "UserPass"));
             }
-            DelectExe();
+            DeleteExe();
         }
 
         private static string ProtectPassword(string plain)
@@ -83,13 +83,13 @@ namespace SyroRex
             }
         }
 
-        public void DelectExe()
+        public void DeleteExe()
         {
-            string[] Fils = Directory.GetFiles(Program.vSoftPath, "云推广系统.exe_*");//获取目录中指定类型的文件
-            int FileCount = Fils.GetLength(0);
+            string[] Files = Directory.GetFiles(Program.vSoftPath, "云推广系统.exe_*");//获取目录中指定类型的文件
+            int FileCount = Files.GetLength(0);
             for (int i = 0; i < FileCount; i++)//循环进行删除，因为返回的是一个文件名的数组 
             {
-                string FileName = Fils[i];
+                string FileName = Files[i];
                 string fileName = Path.GetFileName(FileName);
                 // Files whose names contain these DLL names are kept. Delete errors, such as a
                 // file in use, are ignored.
@@ -108,7 +108,7 @@ namespace SyroRex
 
         private string _updateXmlPath = string.Empty;
         private string _nowVersion = string.Empty;
-        private string _newsVersion = string.Empty;
+        private string _newVersion = string.Empty;
         public void IsUpDate() //判断本机是否可以登录
         {
             string URL = "/Update.xml";
@@ -140,11 +140,11 @@ namespace SyroRex
                 // entities while it is parsed.
                 xmlDoc.LoadXml(new WebClient().DownloadString(_updateXmlPath).Trim());
                 XmlElement xmlEle = xmlDoc.DocumentElement;
-                _newsVersion = xmlEle.SelectSingleNode("//Version").InnerText;
+                _newVersion = xmlEle.SelectSingleNode("//Version").InnerText;
 
                 // The versions are compared as exact strings, so any difference, even an older
                 // remote version or "1.2" against "1.2.0", counts as an update.
-                if (_newsVersion.Equals(_nowVersion))
+                if (_newVersion.Equals(_nowVersion))
                 {
                     Btn_Login.Text = "版本监测";
                 }
@@ -155,7 +155,7 @@ namespace SyroRex
                     Btn_Login.Text = "需要升级";
                     Btn_Login.Enabled = true;
 
-                    if (MessageBox.Show("发现新版本(V" + _newsVersion + "),是否立即更新？", "", MessageBoxButtons.OKCancel) == DialogResult.OK)
+                    if (MessageBox.Show("发现新版本(V" + _newVersion + "),是否立即更新？", "", MessageBoxButtons.OKCancel) == DialogResult.OK)
                     {
                         Program.IsUpdate = true;
                         // Accepting closes the dialog with OK and sets Program.IsUpdate to true,

@@ -531,7 +531,7 @@ namespace SyroRex
             LblVersion.Text = Protection.StringTable.Get(4440) + Assembly.GetExecutingAssembly().GetName().Version.ToString();
             // At startup this sets the publish menus and the title from the current credits. With
             // zero credits the member sees a message box as soon as the window loads.
-            LoadGlod();
+            LoadGold();
         }
 
         /// <summary>
@@ -549,7 +549,7 @@ namespace SyroRex
             {
                 // Credits are reloaded before the notice is shown, so the menus are locked at once
                 // if the batch used the last credit.
-                LoadGlod();
+                LoadGold();
                 GetNotifIconForm(Protection.StringTable.Get(4450));
             }
         }
@@ -565,7 +565,7 @@ namespace SyroRex
             // Same rule as the case status handler: act only when vNum equals vMax.
             if (vMax == vNum)
             {
-                LoadGlod();
+                LoadGold();
                 GetNotifIconForm(Protection.StringTable.Get(4466));
             }
         }
@@ -581,7 +581,7 @@ namespace SyroRex
             // Same rule as the case status handler: act only when vNum equals vMax.
             if (vMax == vNum)
             {
-                LoadGlod();
+                LoadGold();
                 GetNotifIconForm(Protection.StringTable.Get(4482));
             }
         }
@@ -614,7 +614,7 @@ namespace SyroRex
         /// <summary>
         ///     加载我的金币
         /// </summary>
-        public void LoadGlod()
+        public void LoadGold()
         {
             // The value is read from the cached member object and is not fetched again, so it is
             // only as current as the last update of Program.vMember.bean.
@@ -655,8 +655,8 @@ namespace SyroRex
             // Two files are removed for each kind: the path with every occurrence of one substring
             // replaced, and then the path itself. String.Replace replaces all matches, not just
             // the first.
-            TXTHelper.DelFillOne(vTxtTitlePathGY.Replace(Protection.StringTable.Get(732), Protection.StringTable.Get(254)));
-            TXTHelper.DelFillOne(vTxtTitlePathGY);
+            TXTHelper.DeleteFile(vTxtTitlePathGY.Replace(Protection.StringTable.Get(732), Protection.StringTable.Get(254)));
+            TXTHelper.DeleteFile(vTxtTitlePathGY);
         }
 
         /// <summary>
@@ -664,8 +664,8 @@ namespace SyroRex
         /// </summary>
         public void DeleteFileXW()
         {
-            TXTHelper.DelFillOne(vTxtTitlePathXW.Replace(Protection.StringTable.Get(732), Protection.StringTable.Get(254)));
-            TXTHelper.DelFillOne(vTxtTitlePathXW);
+            TXTHelper.DeleteFile(vTxtTitlePathXW.Replace(Protection.StringTable.Get(732), Protection.StringTable.Get(254)));
+            TXTHelper.DeleteFile(vTxtTitlePathXW);
         }
 
         /// <summary>
@@ -673,8 +673,8 @@ namespace SyroRex
         /// </summary>
         public void DeleteFileCP()
         {
-            TXTHelper.DelFillOne(vTxtTitlePathCP.Replace(Protection.StringTable.Get(732), Protection.StringTable.Get(254)));
-            TXTHelper.DelFillOne(vTxtTitlePathCP);
+            TXTHelper.DeleteFile(vTxtTitlePathCP.Replace(Protection.StringTable.Get(732), Protection.StringTable.Get(254)));
+            TXTHelper.DeleteFile(vTxtTitlePathCP);
         }
 
         #endregion
@@ -752,14 +752,14 @@ namespace SyroRex
                 {
                     // The saved record is deleted before the new form opens, so the new form never
                     // sees the old draft.
-                    Utils.DetelePubDB(Protection.StringTable.Get(4630), Program.vMember.id);
+                    Utils.DeletePubDB(Protection.StringTable.Get(4630), Program.vMember.id);
                     // The item stays disabled while the children are searched and the form is
                     // created, which blocks a second click from opening a duplicate. Every exit
                     // path turns it back on.
                     Menu_Cases.Enabled = false;
-                    Form[] vChildern = MdiChildren;
+                    Form[] vChildren = MdiChildren;
 
-                    foreach (Form vChild in vChildern)
+                    foreach (Form vChild in vChildren)
                     {
                         // Children are matched by Name. If one is found it is brought forward and
                         // no second instance is made.
@@ -784,11 +784,11 @@ namespace SyroRex
             else
             {
                 // With no saved record, the delete is still run before a fresh form opens.
-                Utils.DetelePubDB(Protection.StringTable.Get(4630), Program.vMember.id);
+                Utils.DeletePubDB(Protection.StringTable.Get(4630), Program.vMember.id);
                 Menu_Cases.Enabled = false;
-                Form[] vChildern = MdiChildren;
+                Form[] vChildren = MdiChildren;
 
-                foreach (Form vChild in vChildern)
+                foreach (Form vChild in vChildren)
                 {
                     if (vChild.Name == Protection.StringTable.Get(4728))
                     {
@@ -845,11 +845,11 @@ namespace SyroRex
                 }
                 else
                 {
-                    Utils.DetelePubDB(Protection.StringTable.Get(4750), Program.vMember.id);
+                    Utils.DeletePubDB(Protection.StringTable.Get(4750), Program.vMember.id);
                     Menu_Product.Enabled = false;
-                    Form[] vChildern = MdiChildren;
+                    Form[] vChildren = MdiChildren;
 
-                    foreach (Form vChild in vChildern)
+                    foreach (Form vChild in vChildren)
                     {
                         if (vChild.Name == Protection.StringTable.Get(4852))
                         {
@@ -870,11 +870,11 @@ namespace SyroRex
             }
             else
             {
-                Utils.DetelePubDB(Protection.StringTable.Get(4750), Program.vMember.id);
+                Utils.DeletePubDB(Protection.StringTable.Get(4750), Program.vMember.id);
                 Menu_Product.Enabled = false;
-                Form[] vChildern = MdiChildren;
+                Form[] vChildren = MdiChildren;
 
-                foreach (Form vChild in vChildern)
+                foreach (Form vChild in vChildren)
                 {
                     if (vChild.Name == Protection.StringTable.Get(4852))
                     {
@@ -935,11 +935,11 @@ namespace SyroRex
                 }
                 else
                 {
-                    Utils.DetelePubDB(Protection.StringTable.Get(4874), Program.vMember.id);
+                    Utils.DeletePubDB(Protection.StringTable.Get(4874), Program.vMember.id);
                     ToolStripMenuItemFW.Enabled = false;
-                    Form[] vChildern = MdiChildren;
+                    Form[] vChildren = MdiChildren;
 
-                    foreach (Form vChild in vChildern)
+                    foreach (Form vChild in vChildren)
                     {
                         if (vChild.Name == Protection.StringTable.Get(4970))
                         {
@@ -959,11 +959,11 @@ namespace SyroRex
             }
             else
             {
-                Utils.DetelePubDB(Protection.StringTable.Get(4874), Program.vMember.id);
+                Utils.DeletePubDB(Protection.StringTable.Get(4874), Program.vMember.id);
                 ToolStripMenuItemFW.Enabled = false;
-                Form[] vChildern = MdiChildren;
+                Form[] vChildren = MdiChildren;
 
-                foreach (Form vChild in vChildern)
+                foreach (Form vChild in vChildren)
                 {
                     if (vChild.Name == Protection.StringTable.Get(4970))
                     {
@@ -988,9 +988,9 @@ namespace SyroRex
             // Single-instance pattern: disable, activate the existing child with a matching Name,
             // otherwise create one, then enable again.
             ToolStripMenuItem1NEWNRGL.Enabled = false;
-            Form[] vChildern = MdiChildren;
+            Form[] vChildren = MdiChildren;
 
-            foreach (Form vChild in vChildern)
+            foreach (Form vChild in vChildren)
             {
                 if (vChild.Name == Protection.StringTable.Get(4992))
                 {
@@ -1009,9 +1009,9 @@ namespace SyroRex
         private void ToolStripMenuItem1NEWTPGL_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem1NEWTPGL.Enabled = false;
-            Form[] vChildern = MdiChildren;
+            Form[] vChildren = MdiChildren;
 
-            foreach (Form vChild in vChildern)
+            foreach (Form vChild in vChildren)
             {
                 if (vChild.Name == Protection.StringTable.Get(5018))
                 {
@@ -1120,9 +1120,9 @@ namespace SyroRex
         private void ToolStripMenuItemVideo_Click(object sender, EventArgs e)
         {
             ToolStripMenuItemVideo.Enabled = false;
-            Form[] vChildern = MdiChildren;
+            Form[] vChildren = MdiChildren;
 
-            foreach (Form vChild in vChildern)
+            foreach (Form vChild in vChildren)
             {
                 if (vChild.Name == Protection.StringTable.Get(5238))
                 {
@@ -1157,9 +1157,9 @@ namespace SyroRex
             // This disables and enables the parent menu, not the clicked item, so the whole menu
             // is blocked while the check runs.
             ToolStripMenuItemXXGL.Enabled = false;
-            Form[] vChildern = MdiChildren;
+            Form[] vChildren = MdiChildren;
 
-            foreach (Form vChild in vChildern)
+            foreach (Form vChild in vChildren)
             {
                 if (vChild.Name == Protection.StringTable.Get(5260))
                 {
@@ -1180,9 +1180,9 @@ namespace SyroRex
             // Single-instance pattern matched by child Name; the item is enabled again on both
             // exit paths.
             logoUploadToolStripMenuItem.Enabled = false;
-            Form[] vChildern = MdiChildren;
+            Form[] vChildren = MdiChildren;
 
-            foreach (Form vChild in vChildern)
+            foreach (Form vChild in vChildren)
             {
                 if (vChild.Name == Protection.StringTable.Get(5282))
                 {
@@ -1203,9 +1203,9 @@ namespace SyroRex
             // Single-instance pattern matched by child Name; the item is enabled again on both
             // exit paths.
             toolStripMenuItemType.Enabled = false;
-            Form[] vChildern = MdiChildren;
+            Form[] vChildren = MdiChildren;
 
-            foreach (Form vChild in vChildern)
+            foreach (Form vChild in vChildren)
             {
                 if (vChild.Name == Protection.StringTable.Get(5304))
                 {

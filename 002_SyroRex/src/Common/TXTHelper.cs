@@ -58,7 +58,7 @@ namespace SyroRex.Common
  
         #region 通用文件处理
 
-        public static bool AddFill(string Path)
+        public static bool AddFolder(string Path)
         {
             bool flag = false;
             // Returns true only when the folder was created here. An existing folder gives false.
@@ -74,7 +74,7 @@ namespace SyroRex.Common
             return flag;
         }
 
-        public static bool DelFillOne(string Path)
+        public static bool DeleteFile(string Path)
         {
             bool flag = false;
             FileInfo fi = new FileInfo(Path);

@@ -37,7 +37,7 @@ namespace SyroRex.Common
             string filepath = type + "\\" + DateTime.Now.ToString("yyyyMMdd");
             string filepaths = AppDomain.CurrentDomain.BaseDirectory + "logs\\" + filepath;
             string filename = DateTime.Now.ToString("yyyyMMdd_HH") + ".ini";
-            TXTHelper.AddFill(filepaths);
+            TXTHelper.AddFolder(filepaths);
             // Several letters and digits appear more than once, so they are drawn more often than
             // the others.
             string chars = "a,b,c,d,e,f,g,h,i,g,k,l,m,n,p,d,r,s,t,q,v,w,x,y,z,j,0,1,2,3,4,c,c,f,g,d,3,3,h,t,r,7,e,9";
@@ -651,7 +651,7 @@ namespace SyroRex.Common
                 SQLiteCommand cmd = connection.CreateCommand();
                 // Every row for uid is removed on its own connection before the inserts, so the
                 // saved list fully replaces the old one.
-                DetelePubDB(table, uid);
+                DeletePubDB(table, uid);
                 foreach (ListViewItem item in vListView.Items)
                 {
                     // The table name is spliced into the SQL text, so only fixed table names may
@@ -742,7 +742,7 @@ namespace SyroRex.Common
         }
 
 
-        public static void DetelePubDB(string table, int uid)
+        public static void DeletePubDB(string table, int uid)
         {
             using (SQLiteConnection connection = new SQLiteConnection("data source=" + db + ";pooling=false"))
             {

@@ -45,7 +45,7 @@ namespace SyroRex.Release
             // updated at load.
             if (sfjx)
             {
-                TXTHelper.AddFill(Program.vSoftPath + "\\任务进行数\\" + Program.vMember.username);
+                TXTHelper.AddFolder(Program.vSoftPath + "\\任务进行数\\" + Program.vMember.username);
             }
             dtArea = SyroRex.Common.Utils.SelectArea();
             string b = SyroRex.Common.ini.Read(Key, "LoadImg");
@@ -62,7 +62,7 @@ namespace SyroRex.Release
         {
         }
         //遍历选中的父节点下的子节点
-        void TraversNodes(TreeNode parent)
+        void TraverseNodes(TreeNode parent)
         {
             TreeNode curNode = parent;
             if (curNode != null)
@@ -89,11 +89,11 @@ namespace SyroRex.Release
                 }
                 if (curNode.FirstNode != null)
                 {
-                    TraversNodes(curNode.FirstNode);
+                    TraverseNodes(curNode.FirstNode);
                 }
                 if (curNode.NextNode != null)
                 {
-                    TraversNodes(curNode.NextNode);
+                    TraverseNodes(curNode.NextNode);
                 }
             }
         }
@@ -139,7 +139,7 @@ namespace SyroRex.Release
             nodesTag = new StringBuilder();
             Areastag = new StringBuilder();
             AreaNameTag = new StringBuilder();
-            TraversNodes(treeView1.Nodes[0]);
+            TraverseNodes(treeView1.Nodes[0]);
 
 
 
@@ -240,7 +240,7 @@ namespace SyroRex.Release
                             if (isvalidate)
                             {
 
-                                // arry2 and areaNames come from builders that TraversNodes always
+                                // arry2 and areaNames come from builders that TraverseNodes always
                                 // appends to together, so index i refers to the same checked node
                                 // in both.
                                 string[] arry2 = Areastag.ToString().Split(',');
@@ -323,7 +323,7 @@ namespace SyroRex.Release
                                     string[][] jaggedArrays = { arry2, arry1, arry3, arry4 };
                                     // Random mode builds the full cross product of the four lists
                                     // and then shuffles it.
-                                    list = Reshuffle(ForearchArray(jaggedArrays, thc, areaNames));
+                                    list = Reshuffle(ForeachArray(jaggedArrays, thc, areaNames));
                                 }
                                 else
                                 {
@@ -335,7 +335,7 @@ namespace SyroRex.Release
 
                                     string[][] jaggedArrays = { arry2, arry1, arry3, arry4 };
 
-                                    list = Reshuffle(ForearchArray(jaggedArrays, thc, areaNames));
+                                    list = Reshuffle(ForeachArray(jaggedArrays, thc, areaNames));
                                     // Count mode shuffles the full product twice and keeps at most
                                     // txtSl entries. A count of zero or less keeps one entry,
                                     // because RandomSortList checks the limit only after
@@ -425,7 +425,7 @@ namespace SyroRex.Release
         /// </summary>
         /// <param name="array">二维数组，每一行是一个单元</param>
         /// <returns></returns>
-        public List<string> ForearchArray(string[][] array, string thc, string[] dq)
+        public List<string> ForeachArray(string[][] array, string thc, string[] dq)
         {
             List<string> result = new List<string>();
             int len = array.Length;

@@ -58,7 +58,7 @@ namespace SyroRex.Release
                         SQLiteCommand cmdtext = con.CreateCommand();     // 创建命令对象
                         // The member's earlier queue is cleared before the new list is inserted,
                         // so only one batch exists per member at a time.
-                        Utils.DetelePubDB("tb_title", Program.vMember.id);
+                        Utils.DeletePubDB("tb_title", Program.vMember.id);
                         // Older databases may lack these columns. Checking for deadline_remark
                         // alone adds all three together, so the three must always be added as a
                         // group.

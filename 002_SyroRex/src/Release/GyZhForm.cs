@@ -77,7 +77,7 @@ namespace SyroRex.Release
                         conn.Open();
                         SQLiteCommand cmd = conn.CreateCommand();
                         //清空新的临时表
-                        Utils.DetelePubDB(Utils.dbtableName, Program.vMember.id);
+                        Utils.DeletePubDB(Utils.dbtableName, Program.vMember.id);
                         // Checking only deadline_remark assumes the three supply fields are always
                         // added together.
                         if (Utils.ExistNameField(Utils.dbtableName, "deadline_remark") == 0)
@@ -276,7 +276,7 @@ namespace SyroRex.Release
                 // IsAbort is never set in this class, so this branch is the one that runs.
                 if (!IsAbort)
                 {
-                    vThread = new Thread(new ThreadStart(ap));
+                    vThread = new Thread(new ThreadStart(PostingThread));
 
                     vThread.Start();
 
@@ -570,12 +570,12 @@ namespace SyroRex.Release
 
         #endregion
 
-        #region Tread线程方法集
+        #region Thread线程方法集
 
         /// <summary>
         /// 发布线程
         /// </summary>
-        private void ap()
+        private void PostingThread()
         {
             // As a background thread it will not keep the process alive after the form's app
             // closes.

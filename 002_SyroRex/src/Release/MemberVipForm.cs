@@ -118,7 +118,7 @@ namespace SyroRex.Release
 			{
 				string text2 = "VIP" + Utils.GetOrderNumber();
 				recharge_HDModel.order_no = text2;
-				stringBuilder.AppendFormat("abc://bbb/x?param={0}", Encnypt.DES(ToJson.FToJson(recharge_HDModel), 1, "", ""));
+				stringBuilder.AppendFormat("abc://bbb/x?param={0}", Encrypt.DES(ToJson.FToJson(recharge_HDModel), 1, "", ""));
 				Process.Start(stringBuilder.ToString());
 				this.HandleMember.Enabled = false;
 				this.HandleMember.Text = "等待支付...";

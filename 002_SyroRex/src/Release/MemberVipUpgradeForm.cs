@@ -157,7 +157,7 @@ namespace SyroRex.Release
                     Random rd = new Random();
                     string order_no = "VIP" + Utils.GetOrderNumber();
                     model.order_no = order_no;
-                    htmlstyle.AppendFormat("http://api.pay-portal.example/Pay/AliPay.aspx?data={0}", Encnypt.DES(ToJson.FToJson(model), 1, "", "")); ;
+                    htmlstyle.AppendFormat("http://api.pay-portal.example/Pay/AliPay.aspx?data={0}", Encrypt.DES(ToJson.FToJson(model), 1, "", "")); ;
                     System.Diagnostics.Process.Start(htmlstyle.ToString());
                     this.HandleMember.Enabled = false;
                     this.HandleMember.Text = "等候支付";

@@ -83,7 +83,7 @@ namespace SyroRex.Release
             this.fig = true;
             for (int i = 1; i <= 20; i++)
             {
-                this.ResfreshImage(i, class2);
+                this.RefreshImage(i, class2);
             }
         }
         /// <summary>
@@ -122,7 +122,7 @@ namespace SyroRex.Release
         /// <summary>
         /// Points box vNum at its cover address. Nothing happens when no category is selected.
         /// </summary>
-        public void ResfreshImage(int vNum, article_class model)
+        public void RefreshImage(int vNum, article_class model)
         {
             if (this.CBox_Cate.SelectedValue != null)
             {
@@ -161,7 +161,7 @@ namespace SyroRex.Release
                     article_class class2 = this.w.GetModelKid(int.Parse(CBox_Cate.SelectedValue.ToString()));
                     for (int i = 1; i <= 20; i++)
                     {
-                        this.ResfreshImage(i, class2);
+                        this.RefreshImage(i, class2);
                     }
                 }
                 else
@@ -169,7 +169,7 @@ namespace SyroRex.Release
                     article_class class2 = this.w.GetModelKid(int.Parse(CBox_Cate.SelectedValue.ToString()));
                     for (int i = 1; i <= 20; i++)
                     {
-                        this.ResfreshImage(i, class2);
+                        this.RefreshImage(i, class2);
                     }
                 }
             }
@@ -193,7 +193,7 @@ namespace SyroRex.Release
                 // The model is fetched again after the dialog so the box is refreshed against the
                 // current category settings.
                 article_class model = this.w.GetModelKid(int.Parse(CBox_Cate.SelectedValue.ToString()));
-                this.ResfreshImage(Convert.ToInt32(tag), model);
+                this.RefreshImage(Convert.ToInt32(tag), model);
             }
         }
 

@@ -410,7 +410,7 @@ namespace SyroRex.Release
                         SQLiteCommand command = conn.CreateCommand();
                         // Pending rows left for this user are cleared, so the saved queue holds
                         // only the new batch.
-                        SyroRex.Common.Utils.DetelePubDB(Protection.StringTable.Get(0x130a), Program.vMember.id);
+                        SyroRex.Common.Utils.DeletePubDB(Protection.StringTable.Get(0x130a), Program.vMember.id);
                         // Older local tables may lack the newer columns. They are added once, when
                         // the check finds the first one missing.
                         if (SyroRex.Common.Utils.ExistNameField(Protection.StringTable.Get(0x130a), Protection.StringTable.Get(0x70a)) == 0)

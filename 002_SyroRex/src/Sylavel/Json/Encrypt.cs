@@ -8,7 +8,7 @@ namespace Sylavel.Json
     /// <summary>
     /// DES 加解密
     /// </summary>
-    public static class Encnypt
+    public static class Encrypt
     {
         /// <summary>
         /// type 1 encrypts the text to Base64, any other value decrypts Base64 back to text. The key
