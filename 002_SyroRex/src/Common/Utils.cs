@@ -227,7 +227,7 @@ namespace SyroRex.Common
             {
                 // The ini file path comes from replacing every backslash in vPath with ".ini". The
                 // key is the 1-based line number, the same one BreakTitle writes.
-                string flag = ini.Read(vPath.Replace(@"\", ".ini").ToString(), num.ToString()).ToString() == "1" ? "" : "";
+                string flag = ini.Read(vPath.Replace(@"\", ".ini"), num.ToString()) == "1" ? "" : "";
                 // Every line must contain '※'. A line without it has no [1] part and throws.
                 vListView.Items.Add(new ListViewItem(new string[] { (vListView.Items.Count + 1).ToString(), flag, item.Split('※')[0], item.Split('※')[1] }));
                 num = num + 1;
@@ -290,8 +290,8 @@ namespace SyroRex.Common
                         pt = ws.FileUploadImage(bt, path);
                         sr.Close();
 						 //更新模块表的这个栏目为如果有图的话为有图
-                        string[] str = vFileName.ToString().Split('_');
-                        int a = w.updateClassByIsImage(int.Parse(str[0]), str[1]);
+                        string[] str = vFileName.Split('_');
+                        w.updateClassByIsImage(int.Parse(str[0]), str[1]);
 
                     }finally
                     {
@@ -372,8 +372,8 @@ namespace SyroRex.Common
                         pt = ws.FileUploadImage(bt, path);
                         sr.Close();
 						//更新模块表的这个栏目为有视频
-                        string[] str = vFileName.ToString().Split('_');
-                        int a = w.updateClassByIsVideo(int.Parse(str[0]), str[1]);
+                        string[] str = vFileName.Split('_');
+                        w.updateClassByIsVideo(int.Parse(str[0]), str[1]);
                     }finally
                     {
 						sr.Dispose();
@@ -531,11 +531,10 @@ namespace SyroRex.Common
         {
             DataTable dttype = new DataTable();
 
-            DataColumn dc = null;
             // Ids 1 and 2 mean closed and open. comMo uses the values "0" and "1" for the same
             // labels, so the two pickers do not share values.
-            dc = dttype.Columns.Add("id", Type.GetType("System.Int32"));
-            dc = dttype.Columns.Add("Name", Type.GetType("System.String"));
+            dttype.Columns.Add("id", Type.GetType("System.Int32"));
+            dttype.Columns.Add("Name", Type.GetType("System.String"));
 
             DataRow dr = dttype.NewRow();
             dr["Name"] = "关闭";
@@ -558,27 +557,20 @@ namespace SyroRex.Common
         /// <returns></returns>
         public static DataTable SelectCateType(string mid)
         {
-            DataTable dt = new DataTable();
             SyroRex.newsoft.WebService ws = new SyroRex.newsoft.WebService();
-            dt = ConvertXMLToDataTable(ws.GetType(int.Parse(mid)));
-            return dt;
+            return ConvertXMLToDataTable(ws.GetType(int.Parse(mid)));
         }
 
 
         public static DataTable SelectCateType2(string mid)
         {
-            DataTable dt = new DataTable();
             SyroRex.newsoft.WebService ws = new SyroRex.newsoft.WebService();
-            dt = ConvertXMLToDataTable(ws.GetClass(int.Parse(mid)));
-            return dt;
+            return ConvertXMLToDataTable(ws.GetClass(int.Parse(mid)));
         }
 
         public static DataTable SelectArea()
         {
-            DataTable dtIndex = new DataTable();
-
-            string strArea = SyroRex.Resource.Area;
-            dtIndex = ToJsonNew.ToDataTable(strArea);
+            DataTable dtIndex = ToJsonNew.ToDataTable(SyroRex.Resource.Area);
 
             SyroRex.newsoft.WebService ws = new SyroRex.newsoft.WebService();
             DataTable dt = ConvertXMLToDataTable(ws.GetUsersArea(Program.vMember.id));
@@ -614,11 +606,7 @@ namespace SyroRex.Common
         /// <returns></returns>
         public static DataTable SelectArea2()
         {
-            DataTable dtIndex = new DataTable();
-
-            string strArea = SyroRex.Resource.Area2;
-            dtIndex = ToJsonNew.ToDataTable(strArea);
-            return dtIndex;
+            return ToJsonNew.ToDataTable(SyroRex.Resource.Area2);
         }
 
         public static string GetOrderNumber()
@@ -660,7 +648,7 @@ namespace SyroRex.Common
                     cmd.CommandText = "insert into " + table + " values(NULL,@id,@contents,@images,@numshow,@lx,@cid,@haocai_price,@uid,0)";
                     // Column 0 of every item must parse as an int, or the save stops partway
                     // through, after the delete has already run.
-                    cmd.Parameters.Add(new SQLiteParameter("id", int.Parse(item.SubItems[0].Text.ToString())));
+                    cmd.Parameters.Add(new SQLiteParameter("id", int.Parse(item.SubItems[0].Text)));
                     cmd.Parameters.Add(new SQLiteParameter("contents", item.SubItems[2].Text));
                     cmd.Parameters.Add(new SQLiteParameter("images", item.SubItems[3].Text));
                     cmd.Parameters.Add(new SQLiteParameter("numshow", item.SubItems[1].Text));
@@ -694,12 +682,12 @@ namespace SyroRex.Common
 
         public string GetTitlesDB(ListView vListView, string table, int uid)
         {
-            string smsms = "";
-            string isTop = "";
-            string vin = "";
-            string datetimes = "";
-            string uptime1 = "";
-            string buytime = "";
+            string cid = "";
+            string kid = "";
+            string price = "";
+            string deadlineRemark = "";
+            string carriageFee = "";
+            string supplyTotal = "";
 
             using (SQLiteConnection connection = new SQLiteConnection("data source=" + db + ";pooling=false"))
             {
@@ -719,15 +707,12 @@ namespace SyroRex.Common
                     foreach (DataRow dr in dt.Rows)
                     {
                         vListView.Items.Add(new ListViewItem(new string[] { dr["id"].ToString(), dr["state"].ToString(), dr["title"].ToString(), dr["area_name"].ToString() }));
-                        smsms = dr["price"].ToString();
-                        isTop = dr["kid"].ToString();
-                        smsms = dr["cid"].ToString();
-                        vin = dr["price"].ToString();
-                        isTop = dr["kid"].ToString();
-                        smsms = dr["cid"].ToString();
-                        datetimes = dr["deadline_remark"].ToString();
-                        uptime1 = dr["carriage_fee"].ToString();
-                        buytime = dr["supply_total"].ToString();
+                        price = dr["price"].ToString();
+                        kid = dr["kid"].ToString();
+                        cid = dr["cid"].ToString();
+                        deadlineRemark = dr["deadline_remark"].ToString();
+                        carriageFee = dr["carriage_fee"].ToString();
+                        supplyTotal = dr["supply_total"].ToString();
                     }
 
                 }
@@ -738,7 +723,7 @@ namespace SyroRex.Common
 
             // The parts are joined with '※' in this order: cid, kid, price, deadline remark,
             // carriage fee, supply total.
-            return smsms + "※" + isTop + "※" + vin + "※" + datetimes + "※" + uptime1 + "※" + buytime;
+            return cid + "※" + kid + "※" + price + "※" + deadlineRemark + "※" + carriageFee + "※" + supplyTotal;
         }
 
 

@@ -184,13 +184,13 @@ namespace SyroRex.Release
             UserModel bm = new UserModel()
             {
                 id = Program.vMember.id,
-                tel = txtTel.Text.ToString(),
-                mobile = txtMobile.Text.ToString(),
-                true_name = txtLinkman.Text.ToString(),
-                qq = txtQQ.Text.ToString(),
-                email = txtEmail.Text.ToString(), 
-                address = txtAddress.Text.ToString(),
-                detail = txtdetails.Text.ToString(),
+                tel = txtTel.Text,
+                mobile = txtMobile.Text,
+                true_name = txtLinkman.Text,
+                qq = txtQQ.Text,
+                email = txtEmail.Text, 
+                address = txtAddress.Text,
+                detail = txtdetails.Text,
                 sex = sex,
                 keyword = Program.vMember.keyword,
             };

@@ -50,8 +50,7 @@ namespace SyroRex.Release
             {
                 if (list.Count > 0)
                 {
-                    List<string> listt = new List<string>();
-                    listt = list;
+                    List<string> listt = list;
                     using (SQLiteConnection con = new SQLiteConnection("Data Source=" + Utils.db + ";Pooling=False;Max Pool Size=100"))  // 建立连接
                     {
                         con.Open();   // 打开连接
@@ -215,7 +214,7 @@ namespace SyroRex.Release
                             // The first list column holds the tid written at load time, so the
                             // queued database row is removed only after the server accepts the
                             // post.
-                            Utils.DeleteTitleDB("tb_title", int.Parse(listViewTitle.Items[i - 1].SubItems[0].Text.ToString()), Program.vMember.id);
+                            Utils.DeleteTitleDB("tb_title", int.Parse(listViewTitle.Items[i - 1].SubItems[0].Text), Program.vMember.id);
                             // The pause follows only successful posts. Duplicates and failures
                             // move straight to the next row.
                             Thread.Sleep(sleeptime * 1000);//延时 
@@ -223,7 +222,7 @@ namespace SyroRex.Release
                         else if(ret==-2)
                         {
                             listViewTitle.Items[i-1].SubItems[1].Text = "已有";
-                            Utils.DeleteTitleDB("tb_title", int.Parse(listViewTitle.Items[i - 1].SubItems[0].Text.ToString()), Program.vMember.id);
+                            Utils.DeleteTitleDB("tb_title", int.Parse(listViewTitle.Items[i - 1].SubItems[0].Text), Program.vMember.id);
                         }
                         else
                         {

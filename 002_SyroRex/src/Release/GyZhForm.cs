@@ -69,8 +69,7 @@ namespace SyroRex.Release
             {
                 if (list.Count > 0)
                 {
-                    List<string> fbright = new List<string>();//写入到分区有权限的数据
-                    fbright = list;
+                    List<string> fbright = list;//写入到分区有权限的数据
 
                     using (SQLiteConnection conn = new SQLiteConnection("data source=" + Utils.db + Utils.connstr))
                     {
@@ -233,7 +232,7 @@ namespace SyroRex.Release
                             dtUser = Utils.GetUserDB(Program.vMember.id);
 
 
-                            Utils.DeleteTitleDB(Utils.dbtableName, int.Parse(listViewTitle.Items[i - 1].SubItems[0].Text.ToString()), Program.vMember.id);
+                            Utils.DeleteTitleDB(Utils.dbtableName, int.Parse(listViewTitle.Items[i - 1].SubItems[0].Text), Program.vMember.id);
                             // The pause comes only after a successful post; failed or over-limit
                             // items move on to the next row at once.
                             Thread.Sleep(fbnum * 1000);
@@ -241,7 +240,7 @@ namespace SyroRex.Release
                         else if (addtitle == -2)
                         {
                             listViewTitle.Items[i - 1].SubItems[1].Text = "发布次数溢出";
-                            Utils.DeleteTitleDB(Utils.dbtableName, int.Parse(listViewTitle.Items[i - 1].SubItems[0].Text.ToString()), Program.vMember.id);
+                            Utils.DeleteTitleDB(Utils.dbtableName, int.Parse(listViewTitle.Items[i - 1].SubItems[0].Text), Program.vMember.id);
                         }
                         else
                         {
@@ -379,8 +378,7 @@ namespace SyroRex.Release
             // The rows are reshuffled only in the view; each keeps in column 0 the list id its
             // stored row has.
             listViewTitle.Items.Clear();
-            List<int> fbright = new List<int>();//写入到分区有权限的数据
-            fbright = this.RandomSortList<int>(Enumerable.Range(1, list.Count).ToList());//先将内容打乱，再将内容显示到窗口中
+            List<int> fbright = this.RandomSortList<int>(Enumerable.Range(1, list.Count).ToList());//写入到分区有权限的数据：先将内容打乱，再将内容显示到窗口中
 
             // With an empty list the view is just cleared.
             if (list.Count > 0)

@@ -275,14 +275,14 @@ namespace SyroRex.Release
                             // Column 0 holds the row number, which is used as the local record id.
                             // It matches only while the numbering equals the ids written when the
                             // batch was saved.
-                            SyroRex.Common.Utils.DeleteTitleDB(Protection.StringTable.Get(0x130a), int.Parse(this.listViewTitle.Items[i - 1].SubItems[0].Text.ToString()), Program.vMember.id);
+                            SyroRex.Common.Utils.DeleteTitleDB(Protection.StringTable.Get(0x130a), int.Parse(this.listViewTitle.Items[i - 1].SubItems[0].Text), Program.vMember.id);
                             // val is always 2 at this point, so the pause is 2 * 1000 = 2000 ms.
                             Thread.Sleep(val * 0x3e8);
                         }
                         else if (result == -2)
                         {
                             this.listViewTitle.Items[i - 1].SubItems[1].Text = Protection.StringTable.Get(0x377e);
-                            SyroRex.Common.Utils.DeleteTitleDB(Protection.StringTable.Get(0x130a), int.Parse(this.listViewTitle.Items[i - 1].SubItems[0].Text.ToString()), Program.vMember.id);
+                            SyroRex.Common.Utils.DeleteTitleDB(Protection.StringTable.Get(0x130a), int.Parse(this.listViewTitle.Items[i - 1].SubItems[0].Text), Program.vMember.id);
                         }
                         else
                         {
@@ -402,8 +402,7 @@ namespace SyroRex.Release
             {
                 if (this.list.Count > 0)
                 {
-                    List<string> list = new List<string>();
-                    list = this.list;
+                    List<string> list = this.list;
                     using (SQLiteConnection conn = new SQLiteConnection(Protection.StringTable.Get(0x4f4) + SyroRex.Common.Utils.db + Protection.StringTable.Get(0x510)))
                     {
                         conn.Open();
