@@ -21,56 +21,56 @@ namespace SyroRex.Release
 
 		private void HandleMember_Click(object sender, EventArgs e)
 		{
-			int num = 0;
+			int vip_level = 0;
 			int amount = 0;
 			int beans = 0;
 			int pay_type = 0;
 			string vip_name = "";
 			if (this.VipLevel1.Checked)
 			{
-				num = 1;
+				vip_level = 1;
 				amount = 1800;
 				beans = 100000;
 				vip_name = "月(专业筛选)旺铺";
 			}
 			if (this.VipLevel2.Checked)
 			{
-				num = 2;
+				vip_level = 2;
 				amount = 3600;
 				beans = 300000;
 				vip_name = "年(专业筛选)旺铺";
 			}
 			if (this.VipLevel3.Checked)
 			{
-				num = 3;
+				vip_level = 3;
 				amount = 2600;
 				beans = 100000;
 				vip_name = "月专业版会员";
 			}
 			if (this.VipLevel4.Checked)
 			{
-				num = 4;
+				vip_level = 4;
 				amount = 4199;
 				beans = 200000;
 				vip_name = "月专业版会员";
 			}
 			if (this.VipLevel5.Checked)
 			{
-				num = 5;
+				vip_level = 5;
 				amount = 5280;
 				beans = 300000;
 				vip_name = "月旗舰版会员";
 			}
 			if (this.VipLevel6.Checked)
 			{
-				num = 6;
+				vip_level = 6;
 				amount = 6660;
 				beans = 300000;
 				vip_name = "年旗舰版会员";
 			}
 			if (this.VipLevel7.Checked)
 			{
-				num = 7;
+				vip_level = 7;
 				amount = 16800;
 				beans = 1000000;
 				vip_name = "年旗舰版会员+筛选";
@@ -90,7 +90,7 @@ namespace SyroRex.Release
 				beans = beans,
 				amount = amount,
 				pay_type = pay_type,
-				vip_level = num,
+				vip_level = vip_level,
 				vip_name = vip_name,
 				user_name = Program.vMember.username
 			};
@@ -101,8 +101,8 @@ namespace SyroRex.Release
 				if (user_recharge != null)
 				{
 					user_recharge.body = "团队会员开通";
-					string text = webService.WeiXinPay(user_recharge);
-					this.GenByZXingNet(text);
+					string weixinUrl = webService.WeiXinPay(user_recharge);
+					this.GenByZXingNet(weixinUrl);
 					this.HandleMember.Enabled = false;
 					this.HandleMember.Text = "等待支付...";
 					ParameterizedThreadStart start = new ParameterizedThreadStart(this.LoopQuery);
@@ -116,8 +116,8 @@ namespace SyroRex.Release
 			}
 			else
 			{
-				string text2 = "VIP" + Utils.GetOrderNumber();
-				recharge_HDModel.order_no = text2;
+				string order_no = "VIP" + Utils.GetOrderNumber();
+				recharge_HDModel.order_no = order_no;
 				stringBuilder.AppendFormat("abc://bbb/x?param={0}", Encrypt.DES(ToJson.FToJson(recharge_HDModel), 1, "", ""));
 				Process.Start(stringBuilder.ToString());
 				this.HandleMember.Enabled = false;
@@ -125,7 +125,7 @@ namespace SyroRex.Release
 				ParameterizedThreadStart start = new ParameterizedThreadStart(this.LoopQuery);
 				this.myThread = new Thread(start);
 				this.myThread.IsBackground = true;
-				this.myThread.Start(text2);
+				this.myThread.Start(order_no);
 				return;
 			}
 		}
@@ -148,9 +148,9 @@ namespace SyroRex.Release
 		{
 			OrderStatusModel orderStatusModel = new OrderStatusModel();
 			orderStatusModel.order_no = order_no.ToString();
-			int num = 10;
+			int loop = 10;
 			int millisecondsTimeout = 10000;
-			for (int i = 1; i <= num; i++)
+			for (int i = 1; i <= loop; i++)
 			{
 				Thread.Sleep(millisecondsTimeout);
 				WebService webService = new WebService();

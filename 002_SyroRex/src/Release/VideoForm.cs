@@ -1,13 +1,9 @@
-#region
-
 using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SyroRex.newsoft;
 using SyroRex.Common;
-
-#endregion
 
 namespace SyroRex.Release
 {
@@ -18,7 +14,7 @@ namespace SyroRex.Release
         /// image host is used.
         /// </summary>
         private WebService w = new WebService();
-        private bool fig = false;
+        private bool loaded = false;
         private OpenFileDialog vOpenFile = new OpenFileDialog();
         private IContainer components = null;
         private GroupBox groupBox2;
@@ -77,13 +73,13 @@ namespace SyroRex.Release
             Utils.LoadCate2(CBox_Cate);
             // This assumes LoadCate2 left a selected item whose value parses as an int; a null or
             // non-numeric SelectedValue throws here.
-            article_class class2 = this.w.GetModelKid(int.Parse(CBox_Cate.SelectedValue.ToString()));
+            article_class model = this.w.GetModelKid(int.Parse(CBox_Cate.SelectedValue.ToString()));
             // The flag is set only after the initial fill, so SelectedIndexChanged events raised
             // while LoadCate2 fills the list do not fetch the model or reload the thumbnails.
-            this.fig = true;
+            this.loaded = true;
             for (int i = 1; i <= 20; i++)
             {
-                this.RefreshImage(i, class2);
+                this.RefreshImage(i, model);
             }
         }
         /// <summary>
@@ -154,22 +150,22 @@ namespace SyroRex.Release
         /// </summary>
         private void CBox_Cate_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.fig)
+            if (this.loaded)
             {
                 if (this.CBox_Cate.SelectedIndex > 0)
                 {
-                    article_class class2 = this.w.GetModelKid(int.Parse(CBox_Cate.SelectedValue.ToString()));
+                    article_class model = this.w.GetModelKid(int.Parse(CBox_Cate.SelectedValue.ToString()));
                     for (int i = 1; i <= 20; i++)
                     {
-                        this.RefreshImage(i, class2);
+                        this.RefreshImage(i, model);
                     }
                 }
                 else
                 {
-                    article_class class2 = this.w.GetModelKid(int.Parse(CBox_Cate.SelectedValue.ToString()));
+                    article_class model = this.w.GetModelKid(int.Parse(CBox_Cate.SelectedValue.ToString()));
                     for (int i = 1; i <= 20; i++)
                     {
-                        this.RefreshImage(i, class2);
+                        this.RefreshImage(i, model);
                     }
                 }
             }

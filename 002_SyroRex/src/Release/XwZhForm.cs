@@ -53,9 +53,9 @@ namespace SyroRex.Release
             this.sfjx = false;
             this.w = new SyroRex.newsoft.WebService();
             this.components = null;
-            // Timeout is in milliseconds. 0x1d4c0 is 120000, so each web call may block the worker
-            // for up to two minutes.
-            this.w.Timeout = 0x1d4c0;
+            // Timeout is in milliseconds: each web call may block the worker for up to two
+            // minutes.
+            this.w.Timeout = 120000;
             this.InitializeComponent();
             // The worker thread updates the list view directly, which works only because
             // cross-thread checks are turned off here.
@@ -154,7 +154,7 @@ namespace SyroRex.Release
             this.listViewTitle.Location = new System.Drawing.Point(8, 8);
             this.listViewTitle.MultiSelect = false;
             this.listViewTitle.Name = Protection.StringTable.Get(0x37d8);
-            this.listViewTitle.Size = new System.Drawing.Size(0x14d, 0x197);
+            this.listViewTitle.Size = new System.Drawing.Size(333, 407);
             this.listViewTitle.TabIndex = 12;
             this.listViewTitle.UseCompatibleStateImageBehavior = false;
             this.listViewTitle.View = View.Details;
@@ -163,43 +163,43 @@ namespace SyroRex.Release
             this.columnHeader2.Text = Protection.StringTable.Get(0x3202);
             this.columnHeader3.Text = Protection.StringTable.Get(0x37f6);
             this.columnHeader3.Width = 200;
-            this.Btn_Stop.Location = new System.Drawing.Point(0xe9, 0x1c3);
+            this.Btn_Stop.Location = new System.Drawing.Point(233, 451);
             this.Btn_Stop.Name = Protection.StringTable.Get(0x37fe);
-            this.Btn_Stop.Size = new System.Drawing.Size(0x52, 30);
-            this.Btn_Stop.TabIndex = 0x1f;
+            this.Btn_Stop.Size = new System.Drawing.Size(82, 30);
+            this.Btn_Stop.TabIndex = 31;
             this.Btn_Stop.Text = Protection.StringTable.Get(0x3812);
             this.Btn_Stop.UseVisualStyleBackColor = false;
             this.Btn_Stop.Click += new EventHandler(this.Btn_Stop_Click);
-            this.Btn_Add.Location = new System.Drawing.Point(130, 0x1c3);
+            this.Btn_Add.Location = new System.Drawing.Point(130, 451);
             this.Btn_Add.Name = Protection.StringTable.Get(0x381e);
-            this.Btn_Add.Size = new System.Drawing.Size(0x52, 30);
+            this.Btn_Add.Size = new System.Drawing.Size(82, 30);
             this.Btn_Add.TabIndex = 30;
             this.Btn_Add.Text = Protection.StringTable.Get(0x3830);
             this.Btn_Add.UseVisualStyleBackColor = false;
             this.Btn_Add.Click += new EventHandler(this.Btn_Add_Click);
             this.panel1.Controls.Add(this.listViewTitle);
-            this.panel1.Location = new System.Drawing.Point(2, 0x15);
+            this.panel1.Location = new System.Drawing.Point(2, 21);
             this.panel1.Name = Protection.StringTable.Get(0xfa0);
-            this.panel1.Size = new System.Drawing.Size(350, 0x1a2);
-            this.panel1.TabIndex = 0x1d;
+            this.panel1.Size = new System.Drawing.Size(350, 418);
+            this.panel1.TabIndex = 29;
             this.ContextMenuTitle.Name = Protection.StringTable.Get(0x383c);
-            this.ContextMenuTitle.Size = new System.Drawing.Size(0x3d, 4);
-            this.btnDl.Location = new System.Drawing.Point(0x1f, 0x1c3);
+            this.ContextMenuTitle.Size = new System.Drawing.Size(61, 4);
+            this.btnDl.Location = new System.Drawing.Point(31, 451);
             this.btnDl.Name = Protection.StringTable.Get(0x3860);
-            this.btnDl.Size = new System.Drawing.Size(0x52, 30);
+            this.btnDl.Size = new System.Drawing.Size(82, 30);
             this.btnDl.TabIndex = 32;
             this.btnDl.Text = Protection.StringTable.Get(0x386e);
             this.btnDl.UseVisualStyleBackColor = false;
             this.btnDl.Click += new EventHandler(this.btnDl_Click);
             base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 12f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new System.Drawing.Size(0x163, 0x1f6);
+            base.ClientSize = new System.Drawing.Size(355, 502);
             base.Controls.Add(this.Btn_Stop);
             base.Controls.Add(this.Btn_Add);
             base.Controls.Add(this.panel1);
             base.Controls.Add(this.btnDl);
             base.Icon = (Icon)resources.GetObject(Protection.StringTable.Get(0x10c0));
-            base.MaximumSize = new System.Drawing.Size(0x173, 540);
+            base.MaximumSize = new System.Drawing.Size(371, 540);
             base.Name = Protection.StringTable.Get(0x1356);
             this.Text = Protection.StringTable.Get(0x663a);
             base.Load += new EventHandler(this.XwZhForm_Load);
@@ -216,20 +216,20 @@ namespace SyroRex.Release
             try
             {
                 DataTable userDB = SyroRex.Common.Utils.GetUserDB(Program.vMember.id);
-                string str = DateTime.Now.ToString(Protection.StringTable.Get(0x3738));
-                string str2 = userDB.Rows[0][Protection.StringTable.Get(0x374c)].ToString();
+                string fbday = DateTime.Now.ToString(Protection.StringTable.Get(0x3738));
+                string lastfbday = userDB.Rows[0][Protection.StringTable.Get(0x374c)].ToString();
                 // The stored date string is rewritten only when it is empty or differs from
                 // today's formatted date.
-                if (string.IsNullOrEmpty(str2) || !str.Equals(str2))
+                if (string.IsNullOrEmpty(lastfbday) || !fbday.Equals(lastfbday))
                 {
-                    SyroRex.Common.Utils.UpdateUserUpdateTimeDB(Program.vMember.id, str);
+                    SyroRex.Common.Utils.UpdateUserUpdateTimeDB(Program.vMember.id, fbday);
                 }
                 userDB = SyroRex.Common.Utils.GetUserDB(Program.vMember.id);
-                // val is fixed at 2 and sets the pause after each successful post.
-                int val = 0;
-                if (val == 0)
+                // fbnum is fixed at 2 and sets the pause after each successful post.
+                int fbnum = 0;
+                if (fbnum == 0)
                 {
-                    val = 2;
+                    fbnum = 2;
                 }
                 for (int i = 1; i <= this.listViewTitle.Items.Count; i++)
                 {
@@ -241,7 +241,7 @@ namespace SyroRex.Release
                         this.listViewTitle.Items[i - 1].SubItems[1].Text = Protection.StringTable.Get(0x3766);
                         this.listViewTitle.EnsureVisible(i - 1);
                         this.listViewTitle.Items[i - 1].Selected = true;
-                        dt_channel_article t = new dt_channel_article {
+                        dt_channel_article article = new dt_channel_article {
                             title = this.listViewTitle.Items[i - 1].SubItems[2].Text.Trim(),
                             kid = int.Parse(this.kid),
                             cid = int.Parse(this.cid),
@@ -259,7 +259,7 @@ namespace SyroRex.Release
                         int result = -1;
                         try
                         {
-                            result = this.w.AddTitle(t);
+                            result = this.w.AddTitle(article);
                         }
                         catch (Exception exception)
                         {
@@ -271,13 +271,13 @@ namespace SyroRex.Release
                         {
                             this.listViewTitle.Items[i - 1].SubItems[1].Text = Protection.StringTable.Get(0x3772);
                             SyroRex.Common.Utils.UpdateUserDayNum(Program.vMember.id);
-                            DataTable hv = SyroRex.Common.Utils.GetUserDB(Program.vMember.id);
+                            userDB = SyroRex.Common.Utils.GetUserDB(Program.vMember.id);
                             // Column 0 holds the row number, which is used as the local record id.
                             // It matches only while the numbering equals the ids written when the
                             // batch was saved.
                             SyroRex.Common.Utils.DeleteTitleDB(Protection.StringTable.Get(0x130a), int.Parse(this.listViewTitle.Items[i - 1].SubItems[0].Text), Program.vMember.id);
-                            // val is always 2 at this point, so the pause is 2 * 1000 = 2000 ms.
-                            Thread.Sleep(val * 0x3e8);
+                            // fbnum is always 2 at this point, so the pause is 2 * 1000 = 2000 ms.
+                            Thread.Sleep(fbnum * 1000);
                         }
                         else if (result == -2)
                         {
@@ -310,15 +310,15 @@ namespace SyroRex.Release
         public List<T> RandomSortList<T>(List<T> ListT)
         {
             Random random = new Random();
-            List<T> list2 = new List<T>();
-            foreach (T local in ListT)
+            List<T> newList = new List<T>();
+            foreach (T item in ListT)
             {
                 // Each item is inserted at a random index from 0 to the current count, which gives
                 // a shuffled copy. With items A, B, C, inserting B at 0 and C at 1 gives B, C, A.
                 // The input list is left as it was.
-                list2.Insert(random.Next(list2.Count + 1), local);
+                newList.Insert(random.Next(newList.Count + 1), item);
             }
-            return list2;
+            return newList;
         }
 
         public void StartThread()
@@ -371,7 +371,7 @@ namespace SyroRex.Release
                     // worker has unwound before the buttons are reset.
                     this.vThread.Abort();
                     this.vThread.Join();
-                    Thread.Sleep(0x3e8);
+                    Thread.Sleep(1000);
                 }
                 this.Btn_Add.Enabled = true;
                 this.Btn_Stop.Enabled = false;
