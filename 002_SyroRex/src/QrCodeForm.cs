@@ -38,7 +38,7 @@ namespace SyroRex
 
         private void InitializeComponent()
         {
-            ComponentResourceManager manager = new ComponentResourceManager(typeof(QrCodeForm));
+            ComponentResourceManager resources = new ComponentResourceManager(typeof(QrCodeForm));
             this.pictureBox1 = new PictureBox();
             this.label1 = new Label();
             this.label2 = new Label();
@@ -99,7 +99,7 @@ namespace SyroRex
             base.Controls.Add(this.label2);
             base.Controls.Add(this.label1);
             base.Controls.Add(this.pictureBox1);
-            base.Icon = (Icon)manager.GetObject("$this.Icon");
+            base.Icon = (Icon)resources.GetObject("$this.Icon");
             base.Location = new Point(500, 500);
             base.Name = "QrCodeForm";
             this.Text = "支付宝付款小助手";

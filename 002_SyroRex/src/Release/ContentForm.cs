@@ -176,7 +176,7 @@ namespace SyroRex.Release
             if (listViewContent.SelectedItems[0].SubItems[1].Text.Contains("yun_"))
             {
 
-                _form.b = true;
+                _form.vHideRelease = true;
 
             }
             // Column 1 holds the context_id, which fetches the full text.

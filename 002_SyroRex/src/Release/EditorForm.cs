@@ -15,7 +15,7 @@ namespace SyroRex.Release
         public string _ETid = "";
         public string _Sid = "";
         public string _Editor = "";
-        public bool b = false;
+        public bool vHideRelease = false;
         public string vContent = "";
         public EditorForm()
         {
@@ -25,7 +25,7 @@ namespace SyroRex.Release
 
         private void EditorForm_Load(object sender, EventArgs e)
         {
-            if (b) { this.Btn_Release.Visible = false; }
+            if (vHideRelease) { this.Btn_Release.Visible = false; }
             // Owner.Tag must be a string of the form "title|cid". The form needs an Owner, and the
             // second field is parsed as an int on publish.
             string tagStr = this.Owner.Tag.ToString().Split('|')[0];

@@ -12,7 +12,7 @@ namespace SyroRex.Release
     /// </summary>
     public class IndexForm : Form
     {
-        private OpenFileDialog vOpne;
+        private OpenFileDialog vOpenFile;
         private WebService w;
         private IContainer components;
         private PictureBox Pic_Logo;
@@ -29,7 +29,7 @@ namespace SyroRex.Release
         private PictureBox pic_wx;
         public IndexForm()
         {
-            this.vOpne = new OpenFileDialog();
+            this.vOpenFile = new OpenFileDialog();
             this.w = new SyroRex.newsoft.WebService();
             // components is never assigned here, so Dispose skips it and only disposes the base
             // form.
@@ -52,28 +52,28 @@ namespace SyroRex.Release
             // The steps run in this order: pick the file, send the update for this member, then
             // rebind so the box reloads from its URL. Each image handler below repeats this
             // pattern.
-            Utils.OpenFile2(this.vOpne, "logo.jpg");
+            Utils.OpenFile2(this.vOpenFile, "logo.jpg");
             this.w.UpdateLogo(Program.vMember.id);
             this.Pic_Logo.Refresh();
             this.Bind();
         }
         private void Pic_Banner1_Click(object sender, EventArgs e)
         {
-            Utils.OpenFile2(this.vOpne, "hflogo1.jpg");
+            Utils.OpenFile2(this.vOpenFile, "hflogo1.jpg");
             this.w.UpdateHFLogo1(Program.vMember.id);
             this.Pic_Banner1.Refresh();
             this.Bind();
         }
         private void Pic_Banner2_Click(object sender, EventArgs e)
         {
-            Utils.OpenFile2(this.vOpne, "hflogo2.jpg");
+            Utils.OpenFile2(this.vOpenFile, "hflogo2.jpg");
             this.w.UpdateHFLogo2(Program.vMember.id);
             this.Pic_Banner2.Refresh();
             this.Bind();
         }
         private void Pic_Banner3_Click(object sender, EventArgs e)
         {
-            Utils.OpenFile2(this.vOpne, "hflogo3.jpg");
+            Utils.OpenFile2(this.vOpenFile, "hflogo3.jpg");
             this.w.UpdateHFLogo3(Program.vMember.id);
             this.Pic_Banner3.Refresh();
             this.Bind();
@@ -84,7 +84,7 @@ namespace SyroRex.Release
         }
         private void pic_wx_Click(object sender, EventArgs e)
         {
-            Utils.OpenFile2(this.vOpne, "wx_logo.jpg");
+            Utils.OpenFile2(this.vOpenFile, "wx_logo.jpg");
             this.w.UpdateWX(Program.vMember.id);
             this.pic_wx.Refresh();
             this.Bind();
