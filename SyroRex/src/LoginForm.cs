@@ -16,7 +16,7 @@ namespace SyroRex
 {
     public class LoginForm : Form
     {
-        string Key = Application.StartupPath + @"/soft.ini";
+        string vSoftIni = Application.StartupPath + @"/soft.ini";
         string vRememberIni = Program.vSoftPath + @"/Remember.ini";
         string vCodeName = "UserCode";
 
@@ -224,13 +224,13 @@ namespace SyroRex
                     // still show.
                     DialogResult = DialogResult.OK;
 
-                    string lastId = ini.Read(Key, "lastId");
+                    string lastId = ini.Read(vSoftIni, "lastId");
                     // The hint shows once. Writing "1" stops it from repeating, and the same holds
                     // for Keywords below.
                     if (lastId == "0" || string.IsNullOrEmpty(lastId))
                     {
                         MessageBox.Show("请点击【系统参数】按钮进行初始化！", "提示信息！");
-                        ini.Write(Key, "lastId", "1");
+                        ini.Write(vSoftIni, "lastId", "1");
                     }
 
                     // A per-user database entry is created when ExistUserDB returns 0, before
@@ -245,14 +245,14 @@ namespace SyroRex
 
 
 
-                    string Keywords = ini.Read(Key, "Keywords");
+                    string Keywords = ini.Read(vSoftIni, "Keywords");
                     if (Keywords == "0" || string.IsNullOrEmpty(Keywords))
                     {
                         MessageBox.Show("请点击【搜索关键字】按钮进行导入关键字！", "提示信息！");
-                        ini.Write(Key, "Keywords", "1");
+                        ini.Write(vSoftIni, "Keywords", "1");
                     }
 
-                    string XiaoHaoMa = ini.Read(Key, "XiaoHaoMa");
+                    string XiaoHaoMa = ini.Read(vSoftIni, "XiaoHaoMa");
                     if (string.IsNullOrEmpty(XiaoHaoMa) || XiaoHaoMa == "0")
                     {
                         DialogResult dr = MessageBox.Show("PPC日代帐和日代耗【全自动】拆分,绿联帐号对上下级帐户概念模糊，还是走内部渠道，Q：10000001点击确定快速获取！", "提示信息！", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
@@ -260,7 +260,7 @@ namespace SyroRex
                         {
                             // The flag is written only on OK, so Cancel brings the prompt back at
                             // every login.
-                            ini.Write(Key, "XiaoHaoMa", "1");
+                            ini.Write(vSoftIni, "XiaoHaoMa", "1");
                             System.Diagnostics.Process.Start("http://wpa.qq.com/msgrd?v=3&uin=10000001&site=qq&menu=yes");
                         }
                     }

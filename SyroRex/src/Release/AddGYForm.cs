@@ -14,7 +14,7 @@ namespace SyroRex.Release
 {
     public partial class AddGYForm : Form
     {
-        string Key;
+        string vConfigIni;
         //数据保存路径
         string vxxl;
         DataTable vDt = new DataTable();
@@ -29,7 +29,7 @@ namespace SyroRex.Release
         public AddGYForm()
         {
             InitializeComponent();
-            Key = Application.StartupPath + "\\Config.ini";
+            vConfigIni = Application.StartupPath + "\\Config.ini";
             vxxl = Program.vSoftPath + "\\任务进行数\\" + Program.vMember.username + ".fra";
 
             tag = "true";
@@ -48,7 +48,7 @@ namespace SyroRex.Release
                 TXTHelper.AddFolder(Program.vSoftPath + "\\任务进行数\\" + Program.vMember.username);
             }
             dtArea = SyroRex.Common.Utils.SelectArea();
-            string b = SyroRex.Common.ini.Read(Key, "LoadImg");
+            string b = SyroRex.Common.ini.Read(vConfigIni, "LoadImg");
             SyroRex.Common.Utils.LoadCate2(comboBox1);
             SyroRex.Common.Utils.LoadCate(CBox_Cate);
             // Selecting index 0 raises AreaCmbx_SelectedIndexChanged, which builds the tree for
